@@ -16,8 +16,10 @@ namespace LT_8N1.Tests
 		static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
 		static readonly HashSet<Form> seen = new HashSet<Form>();
 
-		static Ui()
+		// Started on first use (not from a static constructor: the UI thread reads this class's fields).
+		static void Init()
 		{
+			if (host != null) return;
 			var ready = new ManualResetEvent(false);
 			var t = new Thread(() =>
 			{
@@ -39,6 +41,7 @@ namespace LT_8N1.Tests
 		// Runs f on the UI thread and returns its result; exceptions come back to the test.
 		public static T Run<T>(Func<T> f)
 		{
+			lock (answers) Init();
 			T r = default(T);
 			Exception ex = null;
 			host.Invoke((Action)(() => { try { r = f(); } catch (Exception e) { ex = e; } }));
