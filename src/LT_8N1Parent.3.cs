@@ -756,7 +756,7 @@ namespace LT_8N1
 			// The header list is rebuilt with 1632 empty slots so the fixed indices used below
 			// exist.
 			i = 0;while(i < 1632){doc_Headary.Add("");i++;}
-			i = filn.LastIndexOf("\\");
+			i = filn.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			string dric = filn.Remove( i, filn.Length - i );
 			RegistryCon.SetRegData("OpenFL8N","SavDiret",dric);
 			Docum_savnam = filn;
