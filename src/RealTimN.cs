@@ -12,7 +12,7 @@ namespace LT_8N1
 	/// column, 0x400 average, and the companion views 0x1000 grid / 0x2000 contour / 0x4000 text box
 	/// (the low byte is not used); 2: decimals (temperature low byte, voltage second byte); 3: average
 	/// options, 0x100 = divide by the sum of the weights (Docum_int[5]); 4: advance of the graph in
-	/// percent 10..90 (low byte) + group number 1..99 (bits 8-15). string 0 points shown,
+	/// percent 10..90 (low byte; bits 8-15, 1..99 in the registry, are passed through). string 0 points shown,
 	/// 1/2 temperature top/bottom, 3/4 voltage (mV) top/bottom, 5 channel list, 6 average formula.
 	/// iifg != 0 (during a run or for a recorded file): the interval and the companion views
 	/// cannot be changed.
@@ -38,8 +38,6 @@ namespace LT_8N1
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label label7;
@@ -58,7 +56,6 @@ namespace LT_8N1
 		private System.Windows.Forms.TextBox realtitexB5;
 		private System.Windows.Forms.TextBox realtitexB6;
 		private System.Windows.Forms.TextBox realtitexB7;
-		private System.Windows.Forms.TextBox realtitexB8;
 		private System.Windows.Forms.TextBox realtitexB9;
 		private System.Windows.Forms.ComboBox realticomB1;
 		private System.Windows.Forms.ComboBox realticomB2;
@@ -71,7 +68,6 @@ namespace LT_8N1
 		private System.Windows.Forms.CheckBox realtichek5;
 		private System.Windows.Forms.CheckBox realtichek6;
 		private System.Windows.Forms.CheckBox realtichek7;
-		private System.Windows.Forms.Button realtibut1;
 		private System.Windows.Forms.Button realtibutOK;
 		private System.Windows.Forms.Button realtibutCancel;
 		private System.Windows.Forms.Button realtidefbut;
@@ -96,7 +92,6 @@ namespace LT_8N1
 				realticomB3.Items.Add(ifg.ToString());
 			for(ifg = 0; ifg <= 10; ifg++)
 				realticomB4.Items.Add(ifg.ToString());
-			label4.Text = "記録：" + mainWind.Docdiskiz99();
 
 			// Once recording has started the interval and the extra windows are fixed.
 			if(iifg != 0)
@@ -157,12 +152,7 @@ namespace LT_8N1
 			if(indx == 3)
 				realtichek7.Checked = (idat & 0x100) != 0;
 			if(indx == 4)
-			{
 				realtitexB9.Text = (idat & 0xff).ToString();
-				ifg = (idat & 0xff00) >> 8;
-				ifg = ifg < 1 ? 1 : ifg;
-				realtitexB8.Text = ifg.ToString();
-			}
 		}
 
 		// kenc is the result of MaidispReadDef(8): 0 = stored defaults exist.
@@ -225,9 +215,9 @@ namespace LT_8N1
 			}
 			if(indx == 4)
 			{
-				// Both numbers come straight from the text boxes, so non-numeric text throws here.
-				ifg = Convert.ToInt32(realtitexB9.Text);
-				ifg += Convert.ToInt32(realtitexB8.Text) << 8;
+				// The percent comes straight from the text box, so non-numeric text throws here.
+				ifg = irealt_int[4] & ~0xff;
+				ifg += Convert.ToInt32(realtitexB9.Text);
 				return ifg;
 			}
 			return 0;
@@ -243,12 +233,6 @@ namespace LT_8N1
 				if(ifg < 10 || ifg > 90)
 				{
 					System.Windows.Forms.MessageBox.Show("画面の送り量は１０～９０にして下さい。");
-					return;
-				}
-				ifg = Convert.ToInt32(realtitexB8.Text);
-				if(ifg < 1 || ifg > 99)
-				{
-					System.Windows.Forms.MessageBox.Show("グループ番号は１～９９にして下さい。");
 					return;
 				}
 				// The point count and the four range ends must be numbers.
@@ -343,33 +327,6 @@ namespace LT_8N1
 			}
 		}
 
-		private void realtibut1_Click(object sender, System.EventArgs e)
-		{
-			string mji = "";
-			int ikt = Convert.ToInt32(realtitexB8.Text);
-			if(ikt < 1 || ikt > 99)
-			{
-				System.Windows.Forms.MessageBox.Show("グループ番号は１～９９にして下さい。");
-				return;
-			}
-			if(File.Exists(mainWind.DocFilGroup(ikt)) == true)
-			{
-				FileStream fs = new FileStream(mainWind.DocFilGroup(ikt), FileMode.Open, FileAccess.Read);
-				System.IO.BinaryReader br = new System.IO.BinaryReader(fs);
-				for(ikt = 0; ikt < fs.Length; ikt++)
-				{
-					mji = mji + br.ReadChar();
-				}
-				br.Close();
-				fs.Close();
-				realtitexB6.Text = mji;
-			}
-			else
-			{
-				System.Windows.Forms.MessageBox.Show("登録が存在しません。");
-			}
-		}
-
 		#region Windows Form Designer generated code
 		/// <summary>
 		/// Clean up any resources being used.
@@ -397,10 +354,6 @@ namespace LT_8N1
 			this.label2 = new System.Windows.Forms.Label();
 			this.realtitexB6 = new System.Windows.Forms.TextBox();
 			this.realtichek1 = new System.Windows.Forms.CheckBox();
-			this.realtibut1 = new System.Windows.Forms.Button();
-			this.label3 = new System.Windows.Forms.Label();
-			this.realtitexB8 = new System.Windows.Forms.TextBox();
-			this.label4 = new System.Windows.Forms.Label();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.realticomB1 = new System.Windows.Forms.ComboBox();
@@ -448,14 +401,10 @@ namespace LT_8N1
 																					this.label1,
 																					this.label2,
 																					this.realtitexB6,
-																					this.realtichek1,
-																					this.realtibut1,
-																					this.label3,
-																					this.realtitexB8,
-																					this.label4});
+																					this.realtichek1});
 			this.groupBox1.Location = new System.Drawing.Point(12, 12);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(406, 152);
+			this.groupBox1.Size = new System.Drawing.Size(406, 124);
 			this.groupBox1.TabIndex = 0;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = " 表示するデータを指定 ";
@@ -496,40 +445,6 @@ namespace LT_8N1
 			this.realtichek1.TabIndex = 3;
 			this.realtichek1.Text = "平均温度を表示";
 			// 
-			// realtibut1
-			// 
-			this.realtibut1.Location = new System.Drawing.Point(17, 122);
-			this.realtibut1.Name = "realtibut1";
-			this.realtibut1.Size = new System.Drawing.Size(100, 23);
-			this.realtibut1.TabIndex = 4;
-			this.realtibut1.Text = "グループ呼出";
-			this.realtibut1.Click += new System.EventHandler(this.realtibut1_Click);
-			// 
-			// label3
-			// 
-			this.label3.Location = new System.Drawing.Point(125, 127);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(72, 16);
-			this.label3.TabIndex = 5;
-			this.label3.Text = "番号(1 ～99)";
-			// 
-			// realtitexB8
-			// 
-			this.realtitexB8.Location = new System.Drawing.Point(201, 124);
-			this.realtitexB8.Name = "realtitexB8";
-			this.realtitexB8.Size = new System.Drawing.Size(32, 19);
-			this.realtitexB8.TabIndex = 6;
-			this.realtitexB8.Text = "";
-			this.realtitexB8.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			// 
-			// label4
-			// 
-			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(239, 127);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(0, 12);
-			this.label4.TabIndex = 7;
-			// 
 			// groupBox2
 			// 
 			this.groupBox2.Controls.AddRange(new System.Windows.Forms.Control[] {
@@ -555,7 +470,7 @@ namespace LT_8N1
 																					this.realtitexB5,
 																					this.realtichek2,
 																					this.realtichek3});
-			this.groupBox2.Location = new System.Drawing.Point(12, 170);
+			this.groupBox2.Location = new System.Drawing.Point(12, 142);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new System.Drawing.Size(406, 200);
 			this.groupBox2.TabIndex = 1;
@@ -774,7 +689,7 @@ namespace LT_8N1
 																					this.realtichek4,
 																					this.realtichek5,
 																					this.realtichek6});
-			this.groupBox3.Location = new System.Drawing.Point(12, 376);
+			this.groupBox3.Location = new System.Drawing.Point(12, 348);
 			this.groupBox3.Name = "groupBox3";
 			this.groupBox3.Size = new System.Drawing.Size(406, 44);
 			this.groupBox3.TabIndex = 2;
@@ -811,7 +726,7 @@ namespace LT_8N1
 																					this.label15,
 																					this.realtitexB7,
 																					this.realtichek7});
-			this.groupBox4.Location = new System.Drawing.Point(12, 426);
+			this.groupBox4.Location = new System.Drawing.Point(12, 398);
 			this.groupBox4.Name = "groupBox4";
 			this.groupBox4.Size = new System.Drawing.Size(406, 112);
 			this.groupBox4.TabIndex = 3;
@@ -848,7 +763,7 @@ namespace LT_8N1
 			// realtibutOK
 			// 
 			this.realtibutOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.realtibutOK.Location = new System.Drawing.Point(234, 544);
+			this.realtibutOK.Location = new System.Drawing.Point(234, 516);
 			this.realtibutOK.Name = "realtibutOK";
 			this.realtibutOK.Size = new System.Drawing.Size(75, 23);
 			this.realtibutOK.TabIndex = 6;
@@ -858,7 +773,7 @@ namespace LT_8N1
 			// realtibutCancel
 			// 
 			this.realtibutCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.realtibutCancel.Location = new System.Drawing.Point(343, 544);
+			this.realtibutCancel.Location = new System.Drawing.Point(343, 516);
 			this.realtibutCancel.Name = "realtibutCancel";
 			this.realtibutCancel.Size = new System.Drawing.Size(75, 23);
 			this.realtibutCancel.TabIndex = 7;
@@ -866,7 +781,7 @@ namespace LT_8N1
 			// 
 			// realtidefbut
 			// 
-			this.realtidefbut.Location = new System.Drawing.Point(13, 546);
+			this.realtidefbut.Location = new System.Drawing.Point(13, 518);
 			this.realtidefbut.Name = "realtidefbut";
 			this.realtidefbut.Size = new System.Drawing.Size(40, 20);
 			this.realtidefbut.TabIndex = 4;
@@ -875,7 +790,7 @@ namespace LT_8N1
 			// 
 			// rltidefRdbut
 			// 
-			this.rltidefRdbut.Location = new System.Drawing.Point(68, 546);
+			this.rltidefRdbut.Location = new System.Drawing.Point(68, 518);
 			this.rltidefRdbut.Name = "rltidefRdbut";
 			this.rltidefRdbut.Size = new System.Drawing.Size(40, 20);
 			this.rltidefRdbut.TabIndex = 5;
@@ -886,7 +801,7 @@ namespace LT_8N1
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(430, 574);
+			this.ClientSize = new System.Drawing.Size(430, 546);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.rltidefRdbut,
 																		  this.realtidefbut,
