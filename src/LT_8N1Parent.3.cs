@@ -351,8 +351,7 @@ namespace LT_8N1
 				{
 					aaa = Savdat.FileName;
 					RegistryCon.SetRegData("RealTL8N","SavFiNam",aaa);
-					i = aaa.LastIndexOf("\\");
-					// This assumes the chosen path contains a backslash.
+					i = aaa.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 					aaaw = aaa.Remove( i, aaa.Length - i );
 					RegistryCon.SetRegData("RealTL8N","SavDiret",aaaw);
 					kenc = 1;
