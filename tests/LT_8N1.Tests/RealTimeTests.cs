@@ -279,7 +279,14 @@ namespace LT_8N1.Tests
 					Ui.Field<TextBox>(d, "realtitexB3").Text = "5";
 					Ui.Field<CheckBox>(d, "realtichek2").Checked = true;
 				});
-				Finish(m, 4);
+				// Closing the live graph also ends the run and stops the unit.
+				ViewGraf g = Graph(m);
+				Ui.Until(() => m.GetDocm_Hlong(0) >= 4);
+				Ui.Answer(f => { said.Add(Ui.Text(f)); f.Close(); });
+				Ui.Run(() => g.Close());
+				Assert.Equal(" リアルタイムを記録して終了します。", said.Single());
+				said.Clear();
+				Assert.False(Measuring(m, "LTUNIT1"));
 				Check(m, "live4.ln8", rows);
 
 				int combo = -1;
