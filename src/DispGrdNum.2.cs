@@ -4,6 +4,17 @@ namespace LT_8N1
 {
 	public partial class DispGrdNum : System.Windows.Forms.Form
 	{
-		private void DisGNuChSa(int irac) { throw new NotImplementedException("数値をグリッド表示: DisGNuChSa"); }
+		/// <summary>
+		/// Stores the 13 unit ticks of rack irac as a '1'/'0' string, the form DGrdNumSet reads back.
+		/// </summary>
+		private void DisGNuChSa(int irac)
+		{
+		    string buf = "";
+		    for(int k = 0; k < 13; k++)
+		    {
+			buf += grchekbox[k].Checked ? "1" : "0";
+		    }
+		    idgrn_yuch[irac] = buf;
+		}
 	}
 }

@@ -969,9 +969,9 @@ namespace LT_8N1
       {
          if ( graTitlePMenuI.Checked ) return Docum_savnam;
          string temp = Docum_savnam;
-         int i = temp.LastIndexOf('\\');
+         int i = temp.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
          // The path is cut to its last component unless the full-path title option is checked. A
-         // backslash at index 0 is left in place.
+         // separator at index 0 is left in place.
          if ( i > 0 ) temp = temp.Remove(0,i+1);
          return temp;
       }
