@@ -83,6 +83,8 @@ namespace LT_8N1
 					main_inus = 7;
 					main_ianu = 56;
 				}
+				// グリッド表示の条件 (DispGrdNum) はユニット数を sof_kisyu[140] から読む
+				sof_kisyu[140] = (int)Docum_long[1521];
 				doc_arrayl10.Clear();
 				for(i = 0; i < (Docum_int[3]-1); i++){doc_arrayl10.Add(GetTempVolt(i,1));}
 				// ALRead はファイルが無いと前のリストをそのまま残す
@@ -603,14 +605,12 @@ namespace LT_8N1
 
 		//*************************** 表示条件の記録
 		/// <summary>
-		/// 表示条件のファイル。isel 0:条件記憶 inum (1～10, 11はリアルタイム) をメモのフォルダーに、
-		/// 1:ビュー inum の表示状態をデータファイルの横に。ikin 0:数値 1:グリッド 2:グラフ 3:等高線 4:テキストボックス
+		/// 表示条件のファイル (データファイル毎)。isel 0:条件記憶 inum (1～10, 11はリアルタイム)、
+		/// 1:ビュー inum の表示状態。ikin 0:数値 1:グリッド 2:グラフ 3:等高線 4:テキストボックス
 		/// </summary>
 		private string DocdispFil(int inum, int isel, int ikin)
 		{
-			string stda = ikin.ToString() + String.Format("{0:D2}", inum);
-			if(isel == 0){return Path.Combine(mast_Memo, "dispcon" + stda + ".bin");}
-			return Docum_savnam + "dv" + stda;
+			return Docum_savnam + ((isel == 0) ? "dk" : "dv") + ikin.ToString() + String.Format("{0:D2}", inum);
 		}
 
 		/// <summary>

@@ -845,7 +845,7 @@ namespace LT_8N1
 							}
 						}
 						RegistryCon.SetRegData("DisIML8N","SavFiNam",savtxname);
-						n = savtxname.LastIndexOf('\\');
+						n = savtxname.LastIndexOf(Path.DirectorySeparatorChar);
 						m1 = savtxname.Remove(n,savtxname.Length-n);
 						RegistryCon.SetRegData("DisIML8N","SavDiret",m1) ;
 					}
