@@ -243,6 +243,254 @@ namespace LT_8N1.Tests
 				Ui.Until(() => !Priv<StringBuilder>(v, "vt1dis_stdb").ToString().Contains(F(V(10, 1), 2)));
 				Assert.Contains(F(V(10, 1), 1), body());
 				Assert.Equal(10L, Ui.Run(() => Priv<long[]>(v, "vt1dis_long")[0]));
+
+				// 印刷プレビュー draws the pages of the view (PrintPage counts them)
+				string pv = null;
+				DateTime t0 = DateTime.Now;
+				Ui.Answer(f =>
+				{
+					if (DateTime.Now < t0.AddSeconds(Priv<int>(v, "m_viewPrSP") < 2 ? 10 : 2)) return false;
+					pv = f.GetType().Name; Shot("preview"); f.Close(); return true;
+				});
+				Ui.Run(() => Ui.Field<ToolStripMenuItem>(v, "menuFPriPreI").PerformClick());
+				Assert.Equal("PrintPreviewDialog", pv);
+				Assert.Equal(2, Ui.Run(() => Priv<int>(v, "m_viewPrSP")));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void AutoReconstructBringsBackTheViewsSavedWithTheFile()
+		{
+			string d = NewDir(), ln8 = Copy(d, "r.ln8");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => { Priv<TextBox>(f, "disnumtexB8").Text = "11-13"; Ui.Click(f, "ＯＫ"); });
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1NumeBut").PerformClick());
+				Ui.Run(() =>
+				{
+					if (!Ui.Menu(m, "filGrafrecMenuI").Checked) Ui.Menu(m, "filGrafrecMenuI").PerformClick();
+					Ui.Menu(m, "filRefile1MenuI").PerformClick();
+				});
+				var v = Ui.Run(() => m.MdiChildren.OfType<ViewText1>().Single());
+				Assert.Equal("11-13", Ui.Run(() => Priv<string[]>(v, "vt1dis_stri")[1]));
+				Ui.Until(() => Priv<StringBuilder>(v, "vt1dis_stda").ToString().Contains("13ch"));
+				Assert.DoesNotContain("14ch", Ui.Run(() => Priv<StringBuilder>(v, "vt1dis_stda").ToString()));
+
+				// without the option the file opens with no view
+				Ui.Run(() =>
+				{
+					Ui.Menu(m, "filGrafrecMenuI").PerformClick();
+					Ui.Menu(m, "filRefile1MenuI").PerformClick();
+					Assert.Empty(m.MdiChildren);
+				});
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void GridViewShowsTheChosenUnitsAlarmsAndStoresItsSettings()
+		{
+			string d = NewDir(), ln8 = Copy(d, "g.ln8");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f =>
+				{
+					Priv<TextBox>(f, "dgrdnumtexB5").Text = "0";
+					Priv<TextBox>(f, "dgrdnumtexB3").Text = "2";
+					Priv<CheckBox>(f, "dgrdnumchek2").Checked = false;		// unit 2 off
+					Priv<RadioButton>(f, "dgrdnumradB1").Checked = true;	// alarm per channel
+					Priv<TextBox>(f, "dgrdnumtexB15").Text = "12";
+					Priv<TextBox>(f, "dgrdnumtexB11").Text = "20.005";
+					Priv<TextBox>(f, "dgrdnumtexB12").Text = "0";
+					Ui.Click(f, "設定");
+					Priv<TextBox>(f, "dgrdnumtexB6").Text = "3";
+					Ui.Click(f, "記憶");
+					Assert.Equal("記録：3", Priv<Label>(f, "label6").Text);
+					Ui.Click(f, "ＯＫ");
+				});
+				Ui.Run(() => Ui.Menu(m, "graGridNMenuI").PerformClick());
+				var v = Ui.Run(() => m.MdiChildren.OfType<ViewGrdNum>().Single());
+				Ui.Until(() => Priv<StringBuilder>(v, "vgdndi_stdb").ToString().Contains(F(V(0, 7), 2)));
+				Shot("grid");
+				string body = Ui.Run(() => Priv<StringBuilder>(v, "vgdndi_stdb").ToString());
+				Assert.Contains(F(V(0, 0), 2), body);
+				Assert.DoesNotContain(F(V(0, 8), 2), body);						// unit 2 not shown
+				Assert.StartsWith("1000000000000", Ui.Run(() => m.GetDoc_Dstr(6)));
+				int[] afg = Ui.Run(() => Priv<int[]>(v, "vgdngr_Afg"));
+				Assert.Equal(0, afg[0]);										// 20.00 under 20.005
+				Assert.Equal(1, afg[1]);										// 20.01 over it
+				Assert.True(File.Exists(ln8 + "dk103"));
+				Assert.Equal("3", Ui.Run(() => m.Docdiskizon(1)));
+
+				// the stored slot comes back in the view's own condition dialog
+				int rack = -1;
+				Ui.Answer(f =>
+				{
+					Priv<TextBox>(f, "dgrdnumtexB6").Text = "3";
+					Priv<CheckBox>(f, "dgrdnumchek2").Checked = true;
+					Ui.Click(f, "呼出");
+					rack = Priv<CheckBox>(f, "dgrdnumchek2").Checked ? 1 : 0;
+					Ui.Click(f, "キャンセル");
+				});
+				Ui.Run(() => Ui.Field<ToolStripMenuItem>(v, "gradchItem").PerformClick());
+				Assert.Equal(0, rack);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void TextBoxShowsValuesBetweenTwoPointsAndWritesThemToCsv()
+		{
+			string d = NewDir(), ln8 = Copy(d, "t.ln8"), csv = Path.Combine(d, "box.csv");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f =>
+				{
+					Priv<ComboBox>(f, "disimscomB1").SelectedIndex = 0;
+					Priv<TextBox>(f, "disimstexB1").Text = "2";
+					Priv<TextBox>(f, "disimstexB2").Text = "6";
+					Priv<TextBox>(f, "disimstexB3").Text = "11-12";
+					Priv<CheckBox>(f, "disimschek1").Checked = true;
+					Priv<CheckBox>(f, "disimschek2").Checked = true;
+					Priv<CheckBox>(f, "disimschek3").Checked = true;
+					Ui.Click(f, "ＯＫ");
+				});
+				Ui.Run(() => Ui.Menu(m, "graTextBoxMenuI").PerformClick());
+				var v = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Single());
+				TextBox tb = Ui.Run(() => Priv<TextBox>(v, "textboxtexB1"));
+				Ui.Until(() => tb.Text.Contains("Minimum"));
+				Shot("textbox");
+				string[] l = Ui.Run(() => tb.Text).Split(new[] { "\r\n" }, StringSplitOptions.None);
+				Func<string, string[]> row = k => l.First(x => x.StartsWith(k)).Split('\t').Skip(1).Where(x => x.Length > 0).Select(x => x.Trim()).ToArray();
+				Assert.Equal(new[] { "11ch", "12ch" }, row("Channel"));
+				Assert.Equal(new[] { F(V(2, 0), 3), F(V(2, 1), 3) }, row("StartData"));
+				Assert.Equal(new[] { F(V(6, 0), 3), F(V(6, 1), 3) }, row("End  Data"));
+				Assert.Equal(new[] { F(V(2, 0) - V(6, 0), 3), F(V(2, 1) - V(6, 1), 3) }, row("Difference"));
+				Assert.Equal(new[] { F(V(6, 0), 3), F(V(6, 1), 3) }, row("Maximum"));
+				Assert.Equal(new[] { F(V(2, 0), 3), F(V(2, 1), 3) }, row("Minimum"));
+
+				// csv, then ファイル作成
+				Ui.Run(() => Priv<CheckBox>(v, "textboxBox1").Checked = true);
+				Assert.Contains(",", Ui.Run(() => tb.Text));
+				Ui.Answer(f => CsvName(f, csv));
+				Ui.Run(() => Ui.Click(v, "ファイル作成"));
+				Assert.Equal(Ui.Run(() => tb.Text) + "\r\n", File.ReadAllText(csv));
+				Assert.Contains(F(V(6, 1), 3), File.ReadAllText(csv));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void TextConversionWritesTheFileValuesToCsv()
+		{
+			string d = NewDir(), ln8 = Copy(d, "c.ln8"), csv = Path.Combine(d, "out.csv");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				int step = 0;
+				Ui.Answer(f =>
+				{
+					if (step == 0)
+					{
+						Priv<TextBox>(f, "covtxttexB7").Text = "11-13,31";
+						Priv<ComboBox>(f, "covtxtcomB3").SelectedIndex = 0;
+						Priv<TextBox>(f, "covtxttexB2").Text = "0";
+						Priv<TextBox>(f, "covtxttexB3").Text = "0";
+						Priv<ComboBox>(f, "covtxtcomB5").SelectedIndex = 3;			// 秒数
+						Priv<CheckBox>(f, "covtxtchek1").Checked = true;			// header line
+						Priv<TextBox>(f, "covtxttexB4").Text = "2";
+						step = 1;
+						f.BeginInvoke((Action)(() => Ui.Click(f, "格納名称")));
+						return false;
+					}
+					if (f is ConvertText) return false;
+					CsvName(f, csv);
+					return true;
+				});
+				Ui.Answer(f => { Ui.Click(f, "ＯＫ"); });
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1TextCBut").PerformClick());
+				string[] l = Lines(csv);
+				Assert.Equal("秒数,11ch,12ch,13ch", l[0]);
+				Assert.Equal(Rows + 2, l.Length);								// header, rows, and the last line's end
+				for (int r = 0; r < Rows; r++)
+					Assert.Equal(r + "," + string.Join(",", Enumerable.Range(0, 3).Select(c => F(V(r, c), 2))), l[r + 1]);
+				Assert.Equal(0, Ui.Run(() => m.main_Getsffg(120)));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// The rules the views and the conversion rest on, on an opened file (2 boards of 8 channels).
+		[Fact]
+		public void ChannelListsMarksAndTimeColumnsFollowTheirRules()
+		{
+			string d = NewDir(), ln8 = Copy(d, "x.ln8");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Run(() =>
+				{
+					// channel lists: ranges hold channel numbers only (ch 1..8), single numbers stay as given
+					Assert.Equal(104, m.DocSetInMaCh("11-138"));
+					Assert.Equal(7, m.DocSetInMaCh("15-23"));
+					Assert.Equal(10, m.DocSetInMaCh("11-18, 21,3999"));
+					Assert.Equal(21, m.DocSetIndIn("11-18,21,3999", 8, 0));
+					Assert.Equal(3999, m.DocSetIndIn("11-18,21,3999", 9, 0));
+					Assert.Equal(-1, m.DocSetIndIn("11-18,21,3999", 9, 1));
+					Assert.Equal(-1, m.DocSetIndIn("11-18,21,3999", 10, 1));
+					Assert.Equal(8, m.DocSetIndIn("15-23", 4, 1));
+					Assert.Equal(1, m.DocGetKobisI(15));							// 28ch is in the file
+					Assert.Equal(0, m.DocGetKobisI(16));							// 31ch is not
+					Assert.Equal(-1, m.DocGetKobisI(-1));
+					Assert.Equal("11-22,3999", m.ConvStAreng(new ArrayList { 11, 12, 13, 14, 15, 16, 17, 18, 21, 22, 3999 }));
+					Assert.Equal("11-13,15,21", m.ConvStAreng(new ArrayList { 11, 12, 13, 15, 21 }));
+					m.Doc_SetTraSS("11-13,31,3999", 0, 0);
+					Assert.Equal(6, m.GetDoc_ArrayC(8));
+
+					// weight formulas: the average keeps positive channel weights only
+					m.Doc_SetIndSS("+35D34+3.0D21+D22", -1);
+					Assert.Equal(3, m.GetDoc_ArrayC(5));
+					m.Doc_SetIndSS("-2D11+D12-20.5", -1);
+					Assert.Equal(1, m.GetDoc_ArrayC(5));
+					m.Doc_SetIndSS("+0.35D34+0.3D21-20.5", 0);
+					Assert.Equal(3, m.GetDoc_ArrayC(5));
+					m.Doc_SetIndSS("+3X4", 0);
+					Assert.Equal(0, m.GetDoc_ArrayC(5));
+
+					// time columns of a text line (1 s interval): seconds, and date and time in two csv columns
+					m.FReadd(1, 0, 5 * 105, 105, 0);
+					Assert.Equal("秒数,", m.GetTxAddTx(3, 1));
+					Assert.Equal("5,", m.DocDaTimeSt(1, 3, 0, 5, 6));
+					Assert.Equal("6\t", m.DocDaTimeSt(0, 1, 0, 5, 6));
+					Assert.Equal("5,", m.DocDaTimeSt(1, 2, 0, 5, 6));
+					Assert.Equal(m.GetTxAddTx(8, 1).Count(c => c == ','), m.DocDaTimeSt(1, 8, 0, 5, 6).Count(c => c == ','));
+					Assert.Equal(m.GetTxAddTx(7, 0).Count(c => c == '\t'), m.DocDaTimeSt(0, 7, 0, 5, 6).Count(c => c == '\t'));
+					Assert.StartsWith("6\t" + m.main_GetStartDaTi().AddSeconds(5).ToString(), m.DocDaTimeSt(0, 8, 0, 5, 6));
+
+					// marks: the first and last entries are sentinels (0 and the last sample)
+					foreach (long p in new long[] { Rows - 1, 20, 7, 0 }) m.InsDoc_AryLon13(0, 3, p);
+					Assert.Equal(1, m.DocMakSearM(0, 0));
+					Assert.Equal(2, m.DocMakSearM(8, 0));
+					Assert.Equal(2, m.DocMakSearM(8, 3));
+					Assert.Equal(1, m.DocMakSearM(7, 2));
+					Assert.Equal(3, m.DocMakSearM(Rows - 1, 0));
+					Assert.Equal(4, m.DocMakSearM(Rows + 5, 0));
+
+					// stored numbers summed up as the dialogs show them
+					int[] st = new int[3];
+					string s = "";
+					for (int i = 1; i <= 10; i++) s = m.DocdnutofalS(st, i, new[] { 1, 3, 4, 5, 9, 10 }.Contains(i), s, 0);
+					if (st[0] == 2) s += 10;
+					Assert.Equal("1,3-5,9-10", s);
+				});
 			}
 			finally { Ui.Close(m); }
 		}
