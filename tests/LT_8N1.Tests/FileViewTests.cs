@@ -244,7 +244,8 @@ namespace LT_8N1.Tests
 				Assert.Contains(F(V(10, 1), 1), body());
 				Assert.Equal(10L, Ui.Run(() => Priv<long[]>(v, "vt1dis_long")[0]));
 
-				// 印刷プレビュー draws the pages of the view (PrintPage counts them)
+				// 印刷プレビュー draws the pages of the view (PrintPage counts them). Under Mono the views need
+				// an installed printer (here CUPS with printer-driver-cups-pdf): without one, PageSettings throws.
 				string pv = null;
 				DateTime t0 = DateTime.Now;
 				Ui.Answer(f =>
