@@ -992,7 +992,7 @@ namespace LT_8N1
 	}
 	else
 	{
-	    for(chin = mainWind.StconvtCh(idgrn_mich); chin <= idgrn_avch; chin++)
+	    for(chin = Math.Max(0, mainWind.StconvtCh(idgrn_mich)); chin <= idgrn_avch; chin++)
 	    {
 		if(chin == idgrn_avch){ kind = 1; }
 		else{ kind = mainWind.GetTempVolt(chin, 1); }

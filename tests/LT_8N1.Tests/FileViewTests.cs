@@ -63,8 +63,10 @@ namespace LT_8N1.Tests
 			return ln8;
 		}
 
+		// Opens ln8 through ファイル→開く, with タイトルにパス名を含める off (other tests may leave it on).
 		static void Open(LT_8N1Parent m, string ln8)
 		{
+			Ui.Run(() => { if (Ui.Menu(m, "graTitlePMenuI").Checked) Ui.Menu(m, "graTitlePMenuI").PerformClick(); });
 			Ui.Answer(f => Ui.FileName(f, ln8));
 			Ui.Run(() => Ui.Menu(m, "filOpenMenuI").PerformClick());
 		}
@@ -304,10 +306,14 @@ namespace LT_8N1.Tests
 					Priv<TextBox>(f, "dgrdnumtexB5").Text = "0";
 					Priv<TextBox>(f, "dgrdnumtexB3").Text = "2";
 					Priv<CheckBox>(f, "dgrdnumchek2").Checked = false;		// unit 2 off
-					Priv<RadioButton>(f, "dgrdnumradB1").Checked = true;	// alarm per channel
-					Priv<TextBox>(f, "dgrdnumtexB15").Text = "12";
+					Priv<RadioButton>(f, "dgrdnumradB2").Checked = true;	// alarm for all channels
 					Priv<TextBox>(f, "dgrdnumtexB11").Text = "20.005";
 					Priv<TextBox>(f, "dgrdnumtexB12").Text = "0";
+					Ui.Click(f, "設定");
+					Priv<RadioButton>(f, "dgrdnumradB1").Checked = true;	// then 13ch on its own
+					Priv<TextBox>(f, "dgrdnumtexB15").Text = "13";
+					Priv<TextBox>(f, "dgrdnumtexB11").Text = "30";
+					Priv<TextBox>(f, "dgrdnumtexB12").Text = "20.03";
 					Ui.Click(f, "設定");
 					Priv<TextBox>(f, "dgrdnumtexB6").Text = "3";
 					Ui.Click(f, "記憶");
@@ -325,6 +331,7 @@ namespace LT_8N1.Tests
 				int[] afg = Ui.Run(() => Priv<int[]>(v, "vgdngr_Afg"));
 				Assert.Equal(0, afg[0]);										// 20.00 under 20.005
 				Assert.Equal(1, afg[1]);										// 20.01 over it
+				Assert.Equal(2, afg[2]);										// 20.02 under 13ch's 20.03
 				Assert.True(File.Exists(ln8 + "dk103"));
 				Assert.Equal("3", Ui.Run(() => m.Docdiskizon(1)));
 
