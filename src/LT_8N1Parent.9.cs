@@ -131,6 +131,7 @@ namespace LT_8N1
 				e.Cancel = true;
 				return;
 			}
+			DocArySave();
 			RegistryCon.SetRegData("MainL8N", "MainChk1", main_chk1);
 			RegistryCon.SetRegData("MainL8N", "GrafRec", filGrafrecMenuI.Checked ? 1 : 0);
 			RegistryCon.SetRegData("MainL8N", "TitleP", graTitlePMenuI.Checked ? 1 : 0);
