@@ -96,6 +96,7 @@ namespace LT_8N1.Tests
 				int w = m.GetDocm_Hint(3);
 				long n = m.GetDocm_Hlong(0);
 				Assert.Equal(racks.Length * 104 + 1, w);
+				Assert.True(n >= 4);
 				Assert.Equal(1, m.GetDocm_Hlong(1));
 				for (long k = 0; k < n; k++)
 				{
@@ -137,10 +138,11 @@ namespace LT_8N1.Tests
 			return f;
 		}
 
-		// Closing during a run (a failed test) ends it with a message box.
+		// Closing during a run (a failed test) ends it with a message box. The options are left off.
 		static void End(LT_8N1Parent m)
 		{
 			Ui.Answer(f => f.Close());
+			Ui.Run(() => { Option(m, "ltcTextSaveMenuI", 2, false); Option(m, "ltcRealCSkipMenuI", 4, false); });
 			Ui.Close(m);
 		}
 
@@ -216,9 +218,10 @@ namespace LT_8N1.Tests
 					Ui.Field<TextBox>(d, "disimstexB2").Text = "1";
 					Ui.Click(d, "ＯＫ");
 				});
+				var boxes = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().ToArray());
 				Ui.Run(() => { Ui.Field<Button>(s, "disstbbut3").Visible = true; Ui.Click(s, "テキストボックス"); });
 				Assert.Empty(said);
-				ViewMatSp box = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Single());
+				ViewMatSp box = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Except(boxes).Single());
 				Ui.Run(() => box.Close());
 				Assert.True(Ui.Run(() => Ui.Field<Button>(s, "disstbbut2").Enabled));
 
@@ -260,7 +263,7 @@ namespace LT_8N1.Tests
 			}
 			finally
 			{
-				Ui.Run(() => { Option(m, "ltcRealCSkipMenuI", 4, false); File.Delete(m.MaiGetFilDef(8)); });
+				Ui.Run(() => File.Delete(m.MaiGetFilDef(8)));
 				End(m);
 			}
 		}
