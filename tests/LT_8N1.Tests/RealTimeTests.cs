@@ -14,7 +14,8 @@ namespace LT_8N1.Tests
 	// ＬＴの制御→リアルタイムモニター against the emulated unit (LT_UNIT), at 0.2 s a sample.
 	public class RealTimeTests
 	{
-		readonly string dir = Path.Combine(Path.GetTempPath(), "rt" + Guid.NewGuid().ToString("N").Substring(0, 8));
+		// Under the run's HOME (a fresh folder for each run).
+		readonly string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "rt" + Guid.NewGuid().ToString("N").Substring(0, 8));
 		readonly List<string> said = new List<string>();
 
 		public RealTimeTests() { Directory.CreateDirectory(dir); }
@@ -57,7 +58,7 @@ namespace LT_8N1.Tests
 
 		// Save dialog, the text-file settings when asked for, then the conditions (0.2 s; more
 		// settings by cond), then the run starts.
-		void Begin(LT_8N1Parent m, string file, bool text, Action<RealTimN> cond)
+		void Begin(LT_8N1Parent m, string file, bool text, Action<RealTimN> cond, bool button = false)
 		{
 			Ui.Answer(f => Ui.FileName(f, Path.Combine(dir, file)));
 			if (text) Expect<ConSavText>(d => Ui.Click(d, "ＯＫ"));
@@ -68,7 +69,11 @@ namespace LT_8N1.Tests
 					cond(d);
 					Ui.Click(d, "ＯＫ");
 				});
-			Ui.Run(() => Ui.Menu(m, "ltcRealTimeMenuI").PerformClick());
+			Ui.Run(() =>
+			{
+				if (button) Ui.Field<ToolStripButton>(m, "toolB1RealMBut").PerformClick();
+				else Ui.Menu(m, "ltcRealTimeMenuI").PerformClick();
+			});
 			Assert.Empty(said);
 		}
 
@@ -124,6 +129,7 @@ namespace LT_8N1.Tests
 				d.Write(Frame(0x00, new byte[0]), 8, ref n);
 				d.Read(b, 256, ref n);
 				d.Close();
+				Assert.Equal(0x99, b[0]);
 				return b[4] == 0xa5;
 			});
 		}
@@ -324,7 +330,8 @@ namespace LT_8N1.Tests
 			try
 			{
 				Ui.Run(() => { Option(m, "ltcTextSaveMenuI", 2, false); Option(m, "ltcRealCSkipMenuI", 4, false); });
-				Begin(m, "live5.ln8", false, d => { });
+				// Started from the toolbar button this time.
+				Begin(m, "live5.ln8", false, d => { }, true);
 				Finish(m, 6);
 				Assert.False(Measuring(m, "LTUNIT1"));
 				Assert.False(Measuring(m, "LTUNIT2"));
