@@ -159,19 +159,27 @@ namespace LT_8N1.Tests
 		}
 
 		[Fact]
-		public void MonitorRecordsWhatTheUnitSendsWithGridAndTextFile()
+		public void MonitorRecordsWhatTheUnitSendsWithCompanionViewsAndTextFile()
 		{
 			var rows = Readings("u1.txt", 20.0);
 			var m = Start("u1.txt");
 			try
 			{
 				Ui.Run(() => { Option(m, "ltcTextSaveMenuI", 2, true); Option(m, "ltcRealCSkipMenuI", 4, false); });
-				Begin(m, "live1.ln8", true, d => Ui.Field<CheckBox>(d, "realtichek4").Checked = true);
+				var boxes = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().ToArray());
+				Begin(m, "live1.ln8", true, d =>
+				{
+					Ui.Field<CheckBox>(d, "realtichek4").Checked = true;
+					Ui.Field<CheckBox>(d, "realtichek6").Checked = true;
+				});
+				// The text box opens beside the graph and the grid (a window of its own).
+				ViewMatSp box = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Except(boxes).Single());
 				// The grid follows the newest sample (main_setRealSet(3) from the graph's timer).
 				ViewGrdNum grid = Ui.Run(() => m.MdiChildren.OfType<ViewGrdNum>().Single());
 				Ui.Until(() => Ui.Field<long[]>(grid, "vgdndi_long")[0] >= 3);
 				Ui.Until(() => Ui.Field<DispStopB>(m, "DiStopB").Visible && Ui.Field<Label>(Ui.Field<DispStopB>(m, "DiStopB"), "label2").Text.StartsWith("Point: "));
 				Finish(m, 8);
+				Ui.Run(() => box.Close());
 				Assert.False(Measuring(m, "LTUNIT1"));
 
 				long n = Check(m, "live1.ln8", rows);
