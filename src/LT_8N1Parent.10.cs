@@ -12,7 +12,7 @@ namespace LT_8N1
 		/// <summary>
 		/// ラック irac のユニットを開く。ラック 0 を開く時にユニットを探し直す。
 		/// </summary>
-		/// <param name="itim">待ち時間の指定 (10, 50)。代わりのFTDIには設定する所が無い</param>
+		/// <param name="itim">待ち時間の指定 (10, 50)。使わない</param>
 		/// <param name="irac">ラック番号</param>
 		public bool EGCommOpen(int itim, int irac)
 		{
