@@ -8,15 +8,21 @@ using Xunit;
 namespace LT_8N1.Tests
 {
 	// ＬＴの制御→計測データの読み込み against the emulated unit (LT_UNIT).
-	public class DataReadTests
+	public class DataReadTests : IDisposable
 	{
 		string said;		// text of the message box the job showed
+		string dir;
 
-		static string NewDir()
+		string NewDir()
 		{
-			string d = Path.Combine(Path.GetTempPath(), "ltread" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Directory.CreateDirectory(d);
-			return d;
+			dir = Path.Combine(Path.GetTempPath(), "ltread" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		public void Dispose()
+		{
+			if (dir != null) Directory.Delete(dir, true);
 		}
 
 		// A readings file of `cols` channels and `rows` lines; returns the values written.
@@ -121,7 +127,7 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
-		[Fact(Skip = "GetDataSaveSub writes the text lines with DocDaTimeSt (issue 5)")]
+		[Fact]
 		public void TextOptionWritesTextFileBesideData()
 		{
 			string d = NewDir(), ln8 = Path.Combine(d, "txt.ln8");
