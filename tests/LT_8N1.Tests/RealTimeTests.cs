@@ -144,12 +144,14 @@ namespace LT_8N1.Tests
 			return f;
 		}
 
-		// Closing during a run (a failed test) ends it with a message box. The options are left off.
+		// Closing during a run (a failed test) ends it with a message box. The options are left off,
+		// and later programs find no unit.
 		static void End(LT_8N1Parent m)
 		{
 			Ui.Answer(f => f.Close());
 			Ui.Run(() => { Option(m, "ltcTextSaveMenuI", 2, false); Option(m, "ltcRealCSkipMenuI", 4, false); });
 			Ui.Close(m);
+			Environment.SetEnvironmentVariable("LT_UNIT", null);
 		}
 
 		static void DropAnswers()
