@@ -618,7 +618,7 @@ namespace LT_8N1
                         // the loaded rectangle values remain.
                         dismonSetAl(0);
 
-                        ipo = opnFileDlg.FileName.LastIndexOf('\\');
+                        ipo = opnFileDlg.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
                         stfln = opnFileDlg.FileName.Remove(0, ipo + 1);
                         RegistryCon.SetRegData("PosiFL8N", "SavFiNam", stfln);
@@ -710,7 +710,7 @@ namespace LT_8N1
                     bsw.Close();
                     fst.Close();
 
-                    ipo = svFileDlg.FileName.LastIndexOf('\\');
+                    ipo = svFileDlg.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
                     stfln = svFileDlg.FileName.Remove(0, ipo + 1);
                     RegistryCon.SetRegData("PosiFL8N", "SavFiNam", stfln);
