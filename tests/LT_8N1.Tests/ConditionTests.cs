@@ -172,7 +172,8 @@ namespace LT_8N1.Tests
 		}
 
 		// The emulated unit has no averaging unit: the test makes board 1 one (type 0x1000) after the
-		// program has read the boards, then shows that board again.
+		// program has read the boards, then shows that board again. Contact output (DCUContact, 0x44 of
+		// 18 bytes) and DC output formula (SetDCSpr, 0x44 of 434) are read back through 0xAA.
 		[Fact]
 		public void ContactOutputOfTheAveragingUnit()
 		{
@@ -200,8 +201,57 @@ namespace LT_8N1.Tests
 					back = new[] { F<TextBox>(t, "dcucontexB1").Text, F<TextBox>(t, "dcucontexB2").Text, F<TextBox>(t, "dcucontexB3").Text };
 					Ui.Click(t, "キャンセル");
 				});
-				Ui.Run(() => { Ui.Click(d, "接点出力１"); Ui.Click(d, "キャンセル"); });
+				Ui.Run(() => Ui.Click(d, "接点出力１"));
 				Assert.Equal(new[] { "12", "1", "30.5" }, back);
+
+				// 平均温度: the DC output formula of channel 1 (SetDCSpr), sent as a 0x44 frame
+				string[] dc = null;
+				Dialog<SetDCSpr>(t =>
+				{
+					dc = new[] { F<TextBox>(t, "setdcstexB1").Text };
+					F<TextBox>(t, "setdcstexB1").Text = "+0.5D11+0.5D12";
+					Ui.Click(t, "ＯＫ");
+				});
+				Ui.Run(() => F<Button>(d, "setofcbut1").PerformClick());
+				Assert.Equal("", dc[0]);
+				Dialog<SetDCSpr>(t =>
+				{
+					dc = new[] { F<TextBox>(t, "setdcstexB1").Text };
+					Ui.Click(t, "キャンセル");
+				});
+				Ui.Run(() => { F<Button>(d, "setofcbut1").PerformClick(); Ui.Click(d, "キャンセル"); });
+				Assert.Equal("0.5D11+0.5D12", dc[0]);
+			}
+			finally { Stop(m); }
+		}
+
+		// A unit whose model word has 0x100 (status bytes 38..41) picks its thermistor in OtherTherm. The
+		// emulated unit reports model 0, so the test sets the model word the program read.
+		[Fact]
+		public void OtherThermistorOfTheModel()
+		{
+			var m = Start(true);
+			try
+			{
+				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				Ui.Run(() => typeof(LT_8N1Parent).GetField("main_mkis", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, 0x100));
+				Dialog<OtherTherm>(t =>
+				{
+					F<ComboBox>(t, "oththrcomB2").SelectedIndex = 2;					// ＣＮ０３
+					Ui.Click(t, "ＯＫ");
+				});
+				Ui.Run(() =>
+				{
+					F<Button>(d, "setofcbut1").PerformClick();
+					Ui.Click(d, "ＯＫ");
+				});
+				Ui.Until(() => d.IsDisposed);
+				d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				Ui.Run(() =>
+				{
+					Assert.Equal("立山:ＣＮ０３: -20～130℃", F<TextBox>(d, "setofctexB11").Text);
+					Ui.Click(d, "キャンセル");
+				});
 			}
 			finally { Stop(m); }
 		}
