@@ -32,6 +32,8 @@ namespace LT_8N1.Tests
 		static void Stop(LT_8N1Parent m)
 		{
 			Ui.Close(m);
+			string f = Environment.GetEnvironmentVariable("LT_UNIT");
+			if (f != null) File.Delete(f);
 			Environment.SetEnvironmentVariable("LT_UNIT", null);
 			CultureInfo.DefaultThreadCurrentCulture = null;
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
