@@ -380,7 +380,7 @@ namespace LT_8N1
                         }
                         // Name and folder are stored apart from each other and are later used to
                         // prefill the open and save dialogs.
-                        int i = sanam.LastIndexOf(Path.DirectorySeparatorChar);
+                        int i = sanam.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         string strwk = sanam.Remove(0, i + 1);
                         RegistryCon.SetRegData("FreePL8N", "SavFiNam", strwk);
                         strwk = sanam.Remove(i, (sanam.Length - i));
@@ -430,7 +430,7 @@ namespace LT_8N1
                 //ダイアログを表示する
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    wki = ofd.FileName.LastIndexOf(Path.DirectorySeparatorChar);
+                    wki = ofd.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     strwk = ofd.FileName.Remove(0, wki + 1);
                     dissphmonread(ofd.FileName);   // ファイルの確認
                 }
@@ -538,7 +538,7 @@ namespace LT_8N1
                 if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     dissphmonwrite(sfd.FileName);   // ファイルに書込み
-                    i = sfd.FileName.LastIndexOf(Path.DirectorySeparatorChar);
+                    i = sfd.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     strwk = sfd.FileName.Remove(0, i + 1);
                     RegistryCon.SetRegData("FreePL8N", "SavFiNam", strwk);
                     stropf = sfd.FileName.Remove(i, (sfd.FileName.Length - i));
