@@ -89,6 +89,9 @@ namespace LT_8N1
 			for (int i = 0; i < sof_dcjyo.Length; i++) sof_dcjyo[i] = "";
 			for (int i = 0; i < 1632; i++) doc_Headary.Add("");
 			myFtdiDevice = new FTDI();
+			// 接続しているユニットを探す (ma_racknu, ma_usbstr)
+			EGCommOpen(10, 0);
+			EGCommClose();
 			maiprnset = new System.Drawing.Printing.PrinterSettings();
 
 			string sbas = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "LT_8N1");
