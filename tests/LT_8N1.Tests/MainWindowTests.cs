@@ -106,12 +106,15 @@ namespace LT_8N1.Tests
 					Ui.Menu(m, "ltcRealCSkipMenuI").PerformClick();
 					Assert.Equal((c ^ 0x04) & 0x04, m.Getmain_chk1() & 0x04);
 					Assert.Equal((m.Getmain_chk1() & 0x04) != 0, Ui.Menu(m, "ltcRealCSkipMenuI").Checked);
-					bool g = Ui.Menu(m, "filGrafrecMenuI").Checked;
-					Ui.Menu(m, "filGrafrecMenuI").PerformClick();
-					Assert.NotEqual(g, Ui.Menu(m, "filGrafrecMenuI").Checked);
-					bool t = Ui.Menu(m, "graTitlePMenuI").Checked;
-					Ui.Menu(m, "graTitlePMenuI").PerformClick();
-					Assert.NotEqual(t, Ui.Menu(m, "graTitlePMenuI").Checked);
+					Ui.Menu(m, "ltcRealCSkipMenuI").PerformClick();
+					Assert.Equal(c & 0x04, m.Getmain_chk1() & 0x04);
+					foreach (string n in new[] { "filGrafrecMenuI", "graTitlePMenuI" })
+					{
+						bool g = Ui.Menu(m, n).Checked;
+						Ui.Menu(m, n).PerformClick();
+						Assert.NotEqual(g, Ui.Menu(m, n).Checked);
+						Ui.Menu(m, n).PerformClick();
+					}
 				});
 			}
 			finally { Ui.Close(m); }

@@ -133,6 +133,7 @@ namespace LT_8N1.Tests
 		{
 			Run(() => { if (!m.IsDisposed) { m.Close(); m.Dispose(); } });
 			lock (answers) answers.Clear();
+			Environment.SetEnvironmentVariable("LT_UNIT", null);
 		}
 	}
 }
