@@ -1,0 +1,470 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LT_8N1.Tests
+{
+	// Issue 6: the graph and contour views, marks and jumps, the open file's other dialogs.
+	// Input: a file set the program records from the emulated unit (16 channels, 36 samples).
+	public class GraphTests
+	{
+		static string recorded;
+
+		// 計測データの読み込み from the emulated unit, once.
+		static string Recorded()
+		{
+			if (recorded != null) return recorded;
+			string dir = Path.Combine(Path.GetTempPath(), "graph" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(dir);
+			string unit = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/unit1.txt"));
+			Environment.SetEnvironmentVariable("LT_UNIT", unit);
+			var m = Ui.Start();
+			try
+			{
+				string f = Path.Combine(dir, "rec.ln8");
+				Ui.Answer(d => Ui.FileName(d, f));
+				Ui.Run(() => Ui.Menu(m, "ltcDataSaveMenuI").PerformClick());
+				Assert.True(File.Exists(f + "_eeu"));
+				recorded = f;
+			}
+			finally { Ui.Close(m); Environment.SetEnvironmentVariable("LT_UNIT", null); }
+			return recorded;
+		}
+
+		// A fresh copy of the recorded set, so that a test's marks and formulas stay its own.
+		static string Copy()
+		{
+			string src = Recorded();
+			string dir = Path.Combine(Path.GetDirectoryName(src), Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(dir);
+			foreach (string s in Directory.GetFiles(Path.GetDirectoryName(src), "rec.ln8*"))
+				File.Copy(s, Path.Combine(dir, Path.GetFileName(s)));
+			return Path.Combine(dir, "rec.ln8");
+		}
+
+		// ファイル→開く
+		static LT_8N1Parent Open(string f)
+		{
+			var m = Ui.Start();
+			Ui.Answer(d => Ui.FileName(d, f));
+			Ui.Run(() => Ui.Menu(m, "filOpenMenuI").PerformClick());
+			Assert.Equal(f, Ui.Run(() => m.GetFull_FileNa()));
+			return m;
+		}
+
+		// グラフ表示: the condition dialog (points per window), then the view.
+		static ViewGraf OpenGraph(LT_8N1Parent m, string points)
+		{
+			Ui.Answer(f => { Ui.Field<TextBox>(f, "disngrtexB2").Text = points; Ui.Click(f, "ＯＫ"); });
+			Ui.Run(() => Ui.Menu(m, "graGraphMenuI").PerformClick());
+			Assert.Equal(0, Ui.Pending);
+			ViewGraf v = Ui.Run(() => m.MdiChildren.OfType<ViewGraf>().Last());
+			Ui.Run(() => { v.WindowState = FormWindowState.Maximized; v.Refresh(); Application.DoEvents(); });
+			return v;
+		}
+
+		static object Call(object o, string name, params object[] a)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				MethodInfo mi = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (mi != null) return mi.Invoke(o, a);
+			}
+			throw new MissingMethodException(name);
+		}
+
+		static void Later(Form f, Action a) { f.BeginInvoke(a); }
+
+		static ToolStripItem Item(object o, string name) { return Ui.Field<ToolStripItem>(o, name); }
+
+		// Channels the view draws ([kind, channel, colour] each, kind 0 for none).
+		static int Bands(ViewGraf v)
+		{
+			return Ui.Run(() =>
+			{
+				ArrayList a = Ui.Field<ArrayList>(v, "grf_arrayl4");
+				int n = 0;
+				for (int i = 0; i < a.Count; i += 3) if ((int)a[i] > 0) n++;
+				return n;
+			});
+		}
+
+		static long Start(ViewGraf v) { return Ui.Run(() => Ui.Field<long[]>(v, "vewgrf_long")[0]); }
+
+		// Dark pixels in one column of the view's drawing.
+		static int Dark(ViewGraf v, int x)
+		{
+			return Ui.Run(() =>
+			{
+				Bitmap b = Ui.Field<Bitmap>(v, "grfbitmap");
+				int n = 0;
+				for (int y = 0; y < v.ClientSize.Height - 20; y++)
+					if (b.GetPixel(x, y).GetBrightness() < 0.3) n++;
+				return n;
+			});
+		}
+
+		static void Shot(string name)
+		{
+			string dir = Environment.GetEnvironmentVariable("GRAPH_SHOT");
+			if (dir == null) return;
+			System.Threading.Thread.Sleep(300);
+			System.Diagnostics.Process.Start("import", "-window root " + Path.Combine(dir, name + ".png")).WaitForExit();
+		}
+
+		[Fact]
+		public void GraphViewDrawsChannelsScrollsAndPrints()
+		{
+			string f = Copy();
+			var m = Open(f);
+			try
+			{
+				var v = OpenGraph(m, "40");
+				Ui.Run(() => Assert.StartsWith("1:グラフの表示", v.Text));
+				// 16 channel bands, each line starting at the first sample; nothing after the 36th.
+				Assert.Equal(16, Bands(v));
+				int x0 = Ui.Run(() => (int)Ui.Field<float>(v, "m_NgcVXSiz"));
+				float dx = Ui.Run(() => Ui.Field<float>(v, "m_NgcVXDpP"));
+				Assert.True(Dark(v, x0 + (int)(2 * dx)) >= Dark(v, x0 + (int)(38 * dx)) + 10);
+				Shot("graph");
+
+				// 10 points a window: the wheel moves on a fifth of it.
+				Ui.Answer(d => { Ui.Field<TextBox>(d, "disngrtexB2").Text = "10"; Ui.Click(d, "ＯＫ"); });
+				Ui.Run(() => Call(v, "ngrconmenI2_Click", null, EventArgs.Empty));
+				Assert.Equal(0L, Start(v));
+				Ui.Run(() => Call(v, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 300, 100, -120)));
+				Assert.Equal(2L, Start(v));
+
+				// チャンネルごとの表示条件: kept in the file's dm file.
+				Ui.Answer(d => Later(d, () =>
+				{
+					Ui.Field<TextBox>(d, "disamstexB2").Text = "11-12";
+					Ui.Field<TextBox>(d, "disamstexB4").Text = "20";
+					Ui.Field<TextBox>(d, "disamstexB5").Text = "30";
+					Ui.Click(d, "設");
+					Ui.Click(d, "ＯＫ");
+				}));
+				Ui.Answer(d => { Assert.Contains("古い記録を削除", Ui.Text(d)); d.Close(); });
+				Ui.Run(() => Item(v, "ngrconmenI5").PerformClick());
+				Assert.NotEmpty(Directory.GetFiles(Path.GetDirectoryName(f), "rec.ln8dm*"));
+
+				// ページ設定, 印刷プレビュー (which draws the page)
+				int pages = 0;
+				Ui.Run(() => Ui.Field<System.Drawing.Printing.PrintDocument>(v, "printDocument1").PrintPage += (s, e) => pages++);
+				Ui.Answer(d => d.Close());
+				Ui.Run(() => Item(v, "menuF1Prin").PerformClick());
+				Ui.Answer(d => { Application.DoEvents(); d.Close(); });
+				Ui.Run(() => Item(v, "menuFPriPreI").PerformClick());
+				Assert.True(pages >= 1);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void MarkSetInTheGraphIsSavedWithTheFile()
+		{
+			string f = Copy();
+			var m = Open(f);
+			try
+			{
+				var v = OpenGraph(m, "40");
+				Ui.Run(() => Item(v, "ngrconmenI7").PerformClick());
+				int x0 = Ui.Run(() => (int)Ui.Field<float>(v, "m_NgcVXSiz"));
+				float dx = Ui.Run(() => Ui.Field<float>(v, "m_NgcVXDpP"));
+				string said = null;
+				Ui.Answer(d => { said = d.Text; Ui.Field<TextBox>(d, "calmopktexB2").Text = "M1"; Ui.Click(d, "マークの設定"); });
+				Ui.Run(() => Call(v, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x0 + (int)(20 * dx), 5, 0)));
+				Assert.NotNull(said);
+				Ui.Run(() =>
+				{
+					Assert.Equal(3, m.GetDoc_ArrayC(3));
+					Assert.Equal(20L, m.GetDoc_AryLon13(1, 3));
+					Assert.StartsWith("M1", m.GetDoc_AryStr24(1, 4));
+				});
+			}
+			finally { Ui.Close(m); }
+
+			m = Open(f);
+			try
+			{
+				Ui.Run(() =>
+				{
+					Assert.Equal(3, m.GetDoc_ArrayC(3));
+					Assert.Equal(20L, m.GetDoc_AryLon13(1, 3));
+					Assert.StartsWith("M1", m.GetDoc_AryStr24(1, 4));
+				});
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// マーク (_mak/_mam in ALWrite's layout): sample 0, a mark at 25, the last sample.
+		static void WriteMarks(string f)
+		{
+			using (var w = new BinaryWriter(File.Create(f + "_mak"))) { w.Write(0L); w.Write(25L); w.Write(35L); }
+			using (var w = new BinaryWriter(File.Create(f + "_mam"))) { w.Write(""); w.Write("A\nhot"); w.Write(""); }
+		}
+
+		[Fact]
+		public void ToolbarJumpsConditionsAndPrintReachTheActiveView()
+		{
+			string f = Copy();
+			WriteMarks(f);
+			var m = Open(f);
+			try
+			{
+				var v = OpenGraph(m, "10");
+				Ui.Run(() => Assert.True(Ui.Field<ToolStripButton>(m, "toolB1MarkJBut").Enabled));
+
+				// マークジャンプ: MTJampC lists the marks; the view starts at the chosen one.
+				string title = null;
+				Ui.Answer(d => { title = d.Text; Ui.Field<ListBox>(d, "matjaplistB1").SelectedIndex = 1; Ui.Click(d, "ＯＫ"); });
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1MarkJBut").PerformClick());
+				Ui.Until(() => Ui.Pending == 0 && Ui.Field<long[]>(v, "vewgrf_long")[0] == 25);
+				Assert.Contains("マーク", title);
+				Assert.Equal(0, Ui.Run(() => m.main_Getsffg(116)));
+
+				// 複数記録: one recording only.
+				string said = null;
+				Ui.Answer(d => { said = Ui.Text(d); d.Close(); });
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1StartJBut").PerformClick());
+				Ui.Until(() => said != null);
+				Assert.Contains("複数記録が存在しません", said);
+
+				// 表示条件: the graph's own condition dialog.
+				Ui.Answer(d => { Ui.Field<TextBox>(d, "disngrtexB2").Text = "20"; Ui.Click(d, "ＯＫ"); });
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1DisConBut").PerformClick());
+				Ui.Until(() => Ui.Pending == 0 && Ui.Field<long[]>(v, "vewgrf_long")[1] == 20);
+
+				// 印刷: one page to the printer.
+				int pages = 0;
+				Ui.Run(() => Ui.Field<System.Drawing.Printing.PrintDocument>(v, "printDocument1").PrintPage += (s, e) => pages++);
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1PrintBut").PerformClick());
+				Ui.Until(() => pages == 1);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void ToolbarCommandWaitsForAView()
+		{
+			var m = Open(Copy());
+			try
+			{
+				Ui.Run(() =>
+				{
+					Call(m, "toolB1PrintBut_Click", null, EventArgs.Empty);
+					Assert.Equal(0, m.main_Getsffg(116));
+				});
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void AverageFormulaIsSavedInTheHeaderAndShownInTheGraph()
+		{
+			string f = Copy();
+			var m = Open(f);
+			try
+			{
+				string list = null;
+				Ui.Answer(d =>
+				{
+					list = Ui.Field<TextBox>(d, "setdcstexB2").Text;
+					Ui.Field<TextBox>(d, "setdcstexB1").Text = "+1D11+3D12";
+					Ui.Field<CheckBox>(d, "setdcschek1").Checked = true;
+					Ui.Click(d, "ＯＫ");
+				});
+				Ui.Run(() => Ui.Menu(m, "graAvergMenuI").PerformClick());
+				Assert.Equal(0, Ui.Pending);
+				Assert.Contains("11", list);
+				Ui.Run(() =>
+				{
+					Assert.Equal("+1D11+3D12", m.GetDocm_Hstrg(10));
+					Assert.Equal(0x100, m.GetDocm_Hint(5) & 0x100);
+					Assert.Equal(4.0, m.GetDocm_Hdoub(10));
+				});
+			}
+			finally { Ui.Close(m); }
+
+			m = Open(f);
+			try
+			{
+				Ui.Run(() => Assert.Equal("+1D11+3D12", m.GetDocm_Hstrg(10)));
+				// 平均を表示 (0x400): one more band, the average.
+				Ui.Answer(d => { Ui.Field<CheckBox>(d, "disngrchek9").Checked = true; Ui.Field<TextBox>(d, "disngrtexB2").Text = "40"; Ui.Click(d, "ＯＫ"); });
+				Ui.Run(() => Ui.Menu(m, "graGraphMenuI").PerformClick());
+				var v = Ui.Run(() => m.MdiChildren.OfType<ViewGraf>().Last());
+				Ui.Run(() => { v.Refresh(); Application.DoEvents(); });
+				Assert.Equal(1, Ui.Run(() => Ui.Field<int>(v, "m_vgrfAver")));
+				Assert.Equal(17, Bands(v));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void UnreadableAverageFormulaLeavesTheHeader()
+		{
+			string f = Copy();
+			var m = Open(f);
+			try
+			{
+				string said = null;
+				Ui.Answer(d => { Ui.Field<TextBox>(d, "setdcstexB1").Text = "abc"; Ui.Click(d, "ＯＫ"); });
+				Ui.Answer(d => { said = Ui.Text(d); d.Close(); });
+				Ui.Run(() => Ui.Menu(m, "graAvergMenuI").PerformClick());
+				Assert.Contains("解釈できません", said);
+				Ui.Run(() => Assert.Equal("", m.GetDocm_Hstrg(10)));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void GroupIsRegisteredAndRecalled()
+		{
+			var m = Open(Copy());
+			try
+			{
+				string back = null;
+				Ui.Answer(d =>
+				{
+					Ui.Field<TextBox>(d, "groupstexB2").Text = "7";
+					Ui.Field<TextBox>(d, "groupstexB1").Text = "11-18,21";
+					Ui.Click(d, "登録");
+					Ui.Field<TextBox>(d, "groupstexB1").Text = "";
+					Ui.Click(d, "呼出");
+					back = Ui.Field<TextBox>(d, "groupstexB1").Text;
+					d.Close();
+				});
+				Ui.Run(() => Ui.Menu(m, "GroupSetMenuI").PerformClick());
+				Assert.Equal("11-18,21", back);
+				Assert.Equal("11-18,21", File.ReadAllText(Ui.Run(() => m.DocFilGroup(7))));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void MeasuredConditionsComeFromTheFileHeader()
+		{
+			var m = Open(Copy());
+			try
+			{
+				string title = null, interval = null;
+				int units = 0;
+				Ui.Answer(d =>
+				{
+					title = d.Text;
+					interval = Ui.Field<ComboBox>(d, "setofccomB1").Text;
+					units = Ui.All(d).OfType<RadioButton>().Count(r => r.Name.StartsWith("setofcradB") && r.Enabled && r.Name.Length == 12 && r.Name[10] >= '1');
+					Ui.Click(d, "ＯＫ");
+				});
+				Ui.Run(() => Ui.Menu(m, "graMeasuCMenuI").PerformClick());
+				Assert.StartsWith("計測条件の設定", title);
+				Assert.False(string.IsNullOrEmpty(interval));
+				Assert.Equal(2, units);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void ContourSetsLayoutFilesAndStopsAtTheProtection()
+		{
+			string f = Copy();
+			string dir = Path.GetDirectoryName(f);
+			string pe8 = Path.Combine(dir, "grid.pe8"), fp8 = Path.Combine(dir, "free.fp8");
+			var m = Open(f);
+			try
+			{
+				// The dialogs open one inside another: each answer goes on after it returns.
+				Ui.Answer(d => Later(d, () =>
+				{
+					Ui.Click(d, "格子状の位置");
+					Ui.Click(d, "自由な位置");
+					Ui.Click(d, "ＯＫ");
+				}));
+				// 格子状の位置: a 2×2 grid, saved to and loaded from a .pe8 file.
+				Ui.Answer(g => Later(g, () =>
+				{
+					Ui.Field<TextBox>(g, "montagtexB1").Text = "2";
+					Ui.Field<TextBox>(g, "montagtexB2").Text = "2";
+					Item(g, "dismonmenI05").PerformClick();
+					Item(g, "dismonmenI04").PerformClick();
+					Ui.Click(g, "全データ");
+				}));
+				Ui.Answer(s => Ui.FileName(s, pe8));
+				Ui.Answer(s => Ui.FileName(s, pe8));
+				// 自由な位置: one position, written to a .fp8 file on OK.
+				Ui.Answer(g => Later(g, () =>
+				{
+					Ui.Click(g, "入力");
+					Ui.Click(g, "ＯＫ");
+				}));
+				Ui.Answer(s => Ui.FileName(s, fp8));
+				Ui.Run(() => Ui.Menu(m, "graTopogrMenuI").PerformClick());
+				Assert.Equal(0, Ui.Pending);
+				Assert.True(File.Exists(pe8));
+				Assert.True(File.Exists(fp8));
+				// The protection check refuses: no contour view, nothing half-built.
+				Ui.Run(() => Assert.Empty(m.MdiChildren.OfType<ViewTopoG>()));
+				Ui.Run(() => Assert.Empty(Application.OpenForms.OfType<ViewTopoG>()));
+
+				// The free positions come back: the dialog reloads the last file.
+				int n = 0;
+				Ui.Answer(d => { n = Ui.Field<ListView>(d, "dissphlistV1").Items.Count; d.Close(); });
+				Ui.Run(() => { var s = new DispSphereIn(m); s.ShowDialog(); s.Dispose(); });
+				Assert.Equal(1, n);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		[Fact]
+		public void FreePositionFileIsReadBack()
+		{
+			string fp8 = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fp8");
+			using (var w = new BinaryWriter(File.Create(fp8)))
+			{
+				w.Write(2 | 0x100000); w.Write(11); w.Write(18);
+				w.Write(10f); w.Write(20f); w.Write(30f); w.Write(40f);
+			}
+			var m = Ui.Start();
+			try
+			{
+				Ui.Run(() =>
+				{
+					var a = new ArrayList(); var b = new ArrayList();
+					Assert.Equal(2 | 0x100000, m.freemontread2(fp8, a, b));
+					Assert.Equal(new object[] { 11, 18 }, a.ToArray());
+					Assert.Equal(new object[] { 10f, 20f, 30f, 40f }, b.ToArray());
+				});
+				string said = null;
+				Ui.Answer(d => { said = Ui.Text(d); d.Close(); });
+				Ui.Run(() => Assert.Equal(0, m.freemontread2(fp8 + "x", new ArrayList(), new ArrayList())));
+				Assert.NotNull(said);
+			}
+			finally { Ui.Close(m); File.Delete(fp8); }
+		}
+
+		[Fact]
+		public void ChannelNumbersStepAndGridEntriesParse()
+		{
+			var m = Ui.Start();
+			try
+			{
+				Ui.Run(() =>
+				{
+					Assert.Equal(12, m.RcChanIncr(11));
+					Assert.Equal(21, m.RcChanIncr(18));
+					Assert.Equal(1302, m.RcChanIncr(1301));
+					Assert.Equal(m.StconvtCh(13), m.DocSetTopIn("11,,13", 2));
+					Assert.Equal(-1, m.DocSetTopIn("11,,13", 1));
+					Assert.Equal(-1, m.DocSetTopIn("11,,13", 3));
+				});
+			}
+			finally { Ui.Close(m); }
+		}
+	}
+}
