@@ -122,23 +122,6 @@ namespace LT_8N1
 		private void toolB1DisConBut_Click(object sender, System.EventArgs e) { toolBActivCom(3); }
 		private void toolB1PrintBut_Click(object sender, System.EventArgs e) { toolBActivCom(16); }
 
-		// マーク・複数記録のコメントの変更をファイルへ (docdis_int[201], [203] が変更フラグ)
-		public void DocMakSave()
-		{
-			if(Docum_savnam.Length < 1){return;}
-			if(docdis_int[201] != 0)
-			{
-				ALWrite(2,doc_arrayl2);
-				docdis_int[201] = 0;
-			}
-			if(docdis_int[203] != 0)
-			{
-				ALWrite(3,doc_arrayl3);
-				ALWrite(4,doc_arrayl4);
-				docdis_int[203] = 0;
-			}
-		}
-
 		//*************************** 平均温度の係数
 		private void graAvergMenuI_Click(object sender, System.EventArgs e)
 		{

@@ -3223,7 +3223,6 @@ namespace LT_8N1
 
 			vfnt.Dispose() ;
 
-			grfPf.Dispose();
 			
 		}
 

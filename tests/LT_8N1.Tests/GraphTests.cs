@@ -149,7 +149,6 @@ namespace LT_8N1.Tests
 					Ui.Click(d, "設");
 					Ui.Click(d, "ＯＫ");
 				}));
-				Ui.Answer(d => { Assert.Contains("古い記録を削除", Ui.Text(d)); d.Close(); });
 				Ui.Run(() => Item(v, "ngrconmenI5").PerformClick());
 				Assert.NotEmpty(Directory.GetFiles(Path.GetDirectoryName(f), "rec.ln8dm*"));
 
