@@ -11,46 +11,67 @@ namespace LT_8N1.Tests
 {
 	// Issue 6: the graph and contour views, marks and jumps, the open file's other dialogs.
 	// Input: a file set the program records from the emulated unit (16 channels, 36 samples).
-	public class GraphTests
+	// A recorded file set made by the program: 計測データの読み込み from the emulated unit, once.
+	public class GraphFiles : IDisposable
 	{
-		static string recorded;
+		public readonly string Dir, Ln8;
 
-		// 計測データの読み込み from the emulated unit, once.
-		static string Recorded()
+		public GraphFiles()
 		{
-			if (recorded != null) return recorded;
-			string dir = Path.Combine(Path.GetTempPath(), "graph" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Directory.CreateDirectory(dir);
+			Dir = Path.Combine(Path.GetTempPath(), "graph" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(Dir);
+			Ln8 = Path.Combine(Dir, "rec.ln8");
 			string unit = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/unit1.txt"));
 			Environment.SetEnvironmentVariable("LT_UNIT", unit);
 			var m = Ui.Start();
 			try
 			{
-				string f = Path.Combine(dir, "rec.ln8");
-				Ui.Answer(d => Ui.FileName(d, f));
+				Ui.Answer(d => Ui.FileName(d, Ln8));
 				Ui.Run(() => Ui.Menu(m, "ltcDataSaveMenuI").PerformClick());
-				Assert.True(File.Exists(f + "_eeu"));
-				recorded = f;
 			}
 			finally { Ui.Close(m); Environment.SetEnvironmentVariable("LT_UNIT", null); }
-			return recorded;
 		}
 
-		// A fresh copy of the recorded set, so that a test's marks and formulas stay its own.
-		static string Copy()
+		// A string the program keeps in the registry (RegistryCon's key).
+		public static void Reg(string sec, string name, string val)
 		{
-			string src = Recorded();
-			string dir = Path.Combine(Path.GetDirectoryName(src), Guid.NewGuid().ToString("N").Substring(0, 8));
-			Directory.CreateDirectory(dir);
-			foreach (string s in Directory.GetFiles(Path.GetDirectoryName(src), "rec.ln8*"))
-				File.Copy(s, Path.Combine(dir, Path.GetFileName(s)));
-			return Path.Combine(dir, "rec.ln8");
+			using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Local AppWizard-Generated Applications\\LT_8NN1\\" + sec))
+				k.SetValue(name, val);
 		}
+
+		// The program remembers the folders of its file dialogs; Mono's dialog stops on a folder that is gone.
+		public void Dispose()
+		{
+			Directory.Delete(Dir, true);
+			foreach (string k in new[] { "OpenFL8N", "PosiFL8N", "FreePL8N" }) GraphFiles.Reg(k, "SavDiret", "");
+			GraphFiles.Reg("FreePL8N", "SaveFilN", "");
+		}
+	}
+
+	// Issue 6: the graph and contour views, marks and jumps, the open file's other dialogs.
+	// Input: the recorded set (two boards, 16 channels, 36 samples), a fresh copy for each test.
+	public class GraphTests : IClassFixture<GraphFiles>, IDisposable
+	{
+		readonly string dir;
+
+		public GraphTests(GraphFiles g)
+		{
+			Assert.True(File.Exists(g.Ln8 + "_eeu"));
+			dir = Path.Combine(g.Dir, Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(dir);
+			foreach (string s in Directory.GetFiles(g.Dir, "rec.ln8*"))
+				File.Copy(s, Path.Combine(dir, Path.GetFileName(s)));
+		}
+
+		public void Dispose() { Directory.Delete(dir, true); }
+
+		string Copy() { return Path.Combine(dir, "rec.ln8"); }
 
 		// ファイル→開く
 		static LT_8N1Parent Open(string f)
 		{
 			var m = Ui.Start();
+			GraphFiles.Reg("OpenFL8N", "SavDiret", Path.GetDirectoryName(f));
 			Ui.Answer(d => Ui.FileName(d, f));
 			Ui.Run(() => Ui.Menu(m, "filOpenMenuI").PerformClick());
 			Assert.Equal(f, Ui.Run(() => m.GetFull_FileNa()));
@@ -423,7 +444,7 @@ namespace LT_8N1.Tests
 		[Fact]
 		public void FreePositionFileIsReadBack()
 		{
-			string fp8 = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fp8");
+			string fp8 = Path.Combine(dir, "free.fp8");
 			using (var w = new BinaryWriter(File.Create(fp8)))
 			{
 				w.Write(2 | 0x100000); w.Write(11); w.Write(18);
@@ -444,7 +465,7 @@ namespace LT_8N1.Tests
 				Ui.Run(() => Assert.Equal(0, m.freemontread2(fp8 + "x", new ArrayList(), new ArrayList())));
 				Assert.NotNull(said);
 			}
-			finally { Ui.Close(m); File.Delete(fp8); }
+			finally { Ui.Close(m); }
 		}
 
 		[Fact]
