@@ -269,15 +269,17 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// With the file open but no view, マークジャンプ leaves no command for the next view to find.
 		[Fact]
-		public void ToolbarCommandWaitsForAView()
+		public void MarkJumpWithoutAViewLeavesNoCommand()
 		{
 			var m = Open(Copy());
 			try
 			{
 				Ui.Run(() =>
 				{
-					Call(m, "toolB1PrintBut_Click", null, EventArgs.Empty);
+					Assert.True(Ui.Menu(m, "gramjpItem").Enabled);
+					Ui.Menu(m, "gramjpItem").PerformClick();
 					Assert.Equal(0, m.main_Getsffg(116));
 				});
 			}
