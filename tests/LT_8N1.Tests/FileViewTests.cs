@@ -33,15 +33,8 @@ namespace LT_8N1.Tests
 			string u = Path.Combine(Path.GetDirectoryName(ln8), "unit.txt");
 			File.WriteAllLines(u, Enumerable.Range(0, Rows).Select(r =>
 				string.Join(" ", Enumerable.Range(0, Cols).Select(c => V(r, c).ToString("F3", CultureInfo.InvariantCulture)))));
-			Environment.SetEnvironmentVariable("LT_UNIT", u);
-			var m = Ui.Start();
-			try
-			{
-				Ui.Answer(f => Ui.FileName(f, ln8));
-				Ui.Run(() => Ui.Menu(m, "ltcDataSaveMenuI").PerformClick());
-				Assert.True(File.Exists(ln8 + "_eeu"));
-			}
-			finally { Ui.Close(m); Environment.SetEnvironmentVariable("LT_UNIT", null); }
+			Ui.Record(u, ln8);
+			Assert.True(File.Exists(ln8 + "_eeu"));
 		}
 
 		static string recorded;

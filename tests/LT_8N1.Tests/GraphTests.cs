@@ -22,14 +22,7 @@ namespace LT_8N1.Tests
 			Directory.CreateDirectory(Dir);
 			Ln8 = Path.Combine(Dir, "rec.ln8");
 			string unit = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/unit1.txt"));
-			Environment.SetEnvironmentVariable("LT_UNIT", unit);
-			var m = Ui.Start();
-			try
-			{
-				Ui.Answer(d => Ui.FileName(d, Ln8));
-				Ui.Run(() => Ui.Menu(m, "ltcDataSaveMenuI").PerformClick());
-			}
-			finally { Ui.Close(m); Environment.SetEnvironmentVariable("LT_UNIT", null); }
+			Ui.Record(unit, Ln8);
 		}
 
 		// A string the program keeps in the registry (RegistryCon's key).

@@ -129,6 +129,19 @@ namespace LT_8N1.Tests
 			return Run(() => { var m = new LT_8N1Parent(); m.Show(); return m; });
 		}
 
+		// Records `ln8` through ＬＴの制御→計測データの読み込み from the emulated unit of LT_UNIT `unit`.
+		public static void Record(string unit, string ln8)
+		{
+			Environment.SetEnvironmentVariable("LT_UNIT", unit);
+			var m = Start();
+			try
+			{
+				Answer(f => FileName(f, ln8));
+				Run(() => Menu(m, "ltcDataSaveMenuI").PerformClick());
+			}
+			finally { Close(m); }
+		}
+
 		public static void Close(LT_8N1Parent m)
 		{
 			Run(() => { if (!m.IsDisposed) { m.Close(); m.Dispose(); } });
