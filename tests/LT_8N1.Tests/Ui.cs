@@ -44,7 +44,19 @@ namespace LT_8N1.Tests
 			lock (answers) Init();
 			T r = default(T);
 			Exception ex = null;
-			host.Invoke((Action)(() => { try { r = f(); } catch (Exception e) { ex = e; } }));
+			var done = new ManualResetEvent(false);
+			host.BeginInvoke((Action)(() => { try { r = f(); } catch (Exception e) { ex = e; } finally { done.Set(); } }));
+			if (!done.WaitOne(120000))
+			{
+				// A dialog nobody answers: close the modal forms so the test fails instead of hanging.
+				string open = "";
+				host.BeginInvoke((Action)(() =>
+				{
+					foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) { open += " " + Text(m); m.Close(); }
+				}));
+				done.WaitOne(10000);
+				throw new TimeoutException("the UI did not return; open dialogs:" + open);
+			}
 			if (ex != null) throw new Exception("on the UI thread: " + ex.Message, ex);
 			return r;
 		}
