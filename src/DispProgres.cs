@@ -38,7 +38,7 @@ namespace LT_8N1
 			if(disS==0){prothrd = new Thread(new ThreadStart( mainWind.DocConvTextSub) );}		
 			if(disS==1){prothrd = new Thread(new ThreadStart( mainWind.GetDataSaveSub) );}
 			
-			// The worker runs on its own thread; it should update these controls through Invoke.
+			// The worker runs on its own thread; its progress reaches the controls through BeginInvoke.
 			prothrd.Priority=System.Threading.ThreadPriority.Highest;
 			prothrd.Start();
 		}
@@ -50,12 +50,12 @@ namespace LT_8N1
 
         public void DisProgreLab(string prgtext)
         {
-            this.label1.Text = prgtext;
+            BeginInvoke((MethodInvoker)delegate { this.label1.Text = prgtext; });
         }
 
 	    public void DisProgrePer(int iper){
 		    // ProgressBar throws if the value is outside Minimum..Maximum, 0..100 by default.
-		    disprogrBar1.Value = iper;
+		    BeginInvoke((MethodInvoker)delegate { disprogrBar1.Value = iper; });
 	    }
 	    
 	    public int GetProgreAbflg(){

@@ -263,7 +263,7 @@ namespace LT_8N1
 			DateTime dend = DateTime.Now.AddMilliseconds(imsec);
 			while (DateTime.Now < dend)
 			{
-				Application.DoEvents();
+				if (!InvokeRequired) Application.DoEvents();
 				System.Threading.Thread.Sleep(1);
 			}
 		}
