@@ -109,7 +109,6 @@ namespace LT_8N1
 			filRefSet(new string[] { RegistryCon.GetRegData("MainL8N", "Refile1"), RegistryCon.GetRegData("MainL8N", "Refile2"),
 				RegistryCon.GetRegData("MainL8N", "Refile3"), RegistryCon.GetRegData("MainL8N", "Refile4") });
 			toolBarSet();
-			manufactMenuI.Visible = false;
 			filMenuSet(0);
 			toolBActivChek(0);
 		}

@@ -361,12 +361,24 @@ namespace LT_8N1.Tests
 			try
 			{
 				var said = new List<string>();
-				// No key or setting shows the menu: the test makes it visible.
-				Ui.Run(() => Assert.False(Ui.Menu(m, "manufactMenuI").Visible));
-				Ui.Run(() => Ui.Menu(m, "manufactMenuI").Visible = true);
+				// The menu bar shows 製造ジグ from the start; its items are clicked as a user finds them.
+				ToolStripMenuItem jig = Ui.Run(() => m.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == "製造ジグ"));
+				Ui.Run(() => Assert.True(jig.Visible));
+				Action<string> item = t => Ui.Run(() => jig.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == t).PerformClick());
 				Box(said); Box(said);
-				Ui.Run(() => Ui.Menu(m, "manufMenuVAD0").PerformClick());
+				item("VoltＡ／Ｄ０点");
 				Assert.Equal(new[] { "温度と電圧Ａ／Ｄの０点を計測して記録します。", "０点計測を開始しました。" }, said);
+
+				// A value that isn't a number: the dialog says so and nothing is sent.
+				said.Clear();
+				Dialog<manufsave>(f =>
+				{
+					F<TextBox[]>(f, "textbm")[1].Text = "abc";
+					f.BeginInvoke((Action)(() => Ui.Click(f, "ＯＫ")));
+				});
+				Box(said);
+				item("ｼﾘｱﾙVer,Span");
+				Assert.StartsWith("指定した値が正しくありません。", said.Single());
 
 				said.Clear();
 				Dialog<manufsave>(f =>
@@ -376,12 +388,12 @@ namespace LT_8N1.Tests
 					Ui.Click(f, "ＯＫ");
 				});
 				Box(said);
-				Ui.Run(() => Ui.Menu(m, "manufMenuSer").PerformClick());
+				item("ｼﾘｱﾙVer,Span");
 				Assert.Equal("機種の設定は正常にできました。", said.Single());
 
 				said.Clear();
 				Box(said); Box(said);
-				Ui.Run(() => Ui.Menu(m, "manufMenuSingD").PerformClick());
+				item("単発データ読込");
 				Assert.Equal("単発計測します。", said[0]);
 				Assert.StartsWith("単発0:  :25000:24900:20000:", said[1]);
 			}
