@@ -97,21 +97,21 @@ namespace LT_8N1
 			if(irw==1){//ファイルに書き込み
                 // Writes to the previously selected row held in imtjp_itmn, since the list
                 // selection has already moved to the new row when this runs.
-                mainWind.SetDoc_AryStr24(imtjp_itmn + 1, imtjp_sele + 1, st);
+                mainWind.SetDoc_AryStr24(imtjp_itmn, imtjp_sele + 1, st);
 				mainWind.SetDoc_Dint(200+imtjp_sele, 1);//200はマークの間の変更フラグです
 			}
 
             if (irw == 2)
             {
                 // Uses the current list selection, as on OK no row change is pending.
-                mainWind.SetDoc_AryStr24(matjaplistB1.SelectedIndex + 1, imtjp_sele + 1, st);
+                mainWind.SetDoc_AryStr24(matjaplistB1.SelectedIndex, imtjp_sele + 1, st);
 				mainWind.SetDoc_Dint(200+imtjp_sele, 1);
 			}
 			
 			// Reading runs for irw 0 and 1, so a write with irw 1 is followed by reloading the
 			// boxes for the newly selected row.
 			if(irw < 2){//以下はファイルから読み込み+リスト表示
-                st = mainWind.GetDoc_AryStr24(matjaplistB1.SelectedIndex + 1, imtjp_sele + 1);
+                st = mainWind.GetDoc_AryStr24(matjaplistB1.SelectedIndex, imtjp_sele + 1);
                 if (st == null || st.Length < 1) { matjaptexB2.Text = ""; matjaptexB1.Text = ""; return; }
                 inx = st.IndexOf('\n');
                 if (inx < 0) { matjaptexB2.Text = st; return; }

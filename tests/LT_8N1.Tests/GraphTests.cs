@@ -199,6 +199,22 @@ namespace LT_8N1.Tests
 					Assert.Equal(20L, m.GetDoc_AryLon13(1, 3));
 					Assert.StartsWith("M1", m.GetDoc_AryStr24(1, 4));
 				});
+
+				// A second mark at 30; マークジャンプ shows each row's own label, and M1 renamed there is saved to it.
+				Ui.Answer(d => { Ui.Field<TextBox>(d, "calmopktexB2").Text = "M2"; Ui.Click(d, "マークの設定"); });
+				Ui.Run(() => Call(v, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x0 + (int)(30 * dx), 5, 0)));
+				string[] shown = new string[3];
+				Ui.Answer(d =>
+				{
+					var list = Ui.Field<ListBox>(d, "matjaplistB1");
+					var label = Ui.Field<TextBox>(d, "matjaptexB2");
+					list.SelectedIndex = 2; shown[2] = label.Text;
+					list.SelectedIndex = 1; shown[1] = label.Text;
+					label.Text = "M1b";
+					Ui.Click(d, "ＯＫ");
+				});
+				Ui.Run(() => Item(v, "gramjpItem").PerformClick());
+				Assert.Equal(new[] { null, "M1", "M2" }, shown);
 			}
 			finally { Ui.Close(m); }
 
@@ -207,9 +223,10 @@ namespace LT_8N1.Tests
 			{
 				Ui.Run(() =>
 				{
-					Assert.Equal(3, m.GetDoc_ArrayC(3));
+					Assert.Equal(4, m.GetDoc_ArrayC(3));
 					Assert.Equal(20L, m.GetDoc_AryLon13(1, 3));
-					Assert.StartsWith("M1", m.GetDoc_AryStr24(1, 4));
+					Assert.Equal("M1b\n", m.GetDoc_AryStr24(1, 4));
+					Assert.Equal("M2\n", m.GetDoc_AryStr24(2, 4));
 				});
 			}
 			finally { Ui.Close(m); }
