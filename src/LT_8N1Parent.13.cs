@@ -171,7 +171,7 @@ namespace LT_8N1
 		//*************************** 計測した条件の表示 (ファイルのヘッダーから)
 		private void graMeasuCMenuI_Click(object sender, System.EventArgs e)
 		{
-			int i;
+			int i, irak = ma_racknu;
 			try{
 				Cursor.Current = Cursors.WaitCursor;
 				// ユニットの表をヘッダーから戻す (ltGetUnitDa の逆)
@@ -182,6 +182,7 @@ namespace LT_8N1
 				}
 				for(i=0; i<240; i++){ sof_dcjyo[i] = (string)doc_Headary[i+1381]; }
 				sof_kisyu[140] = (int)Docum_long[1521];
+				ma_racknu = (sof_kisyu[140] > 13) ? (sof_kisyu[140] / 13) : 1;
 				for(i=0; i<sof_kisyu[140]; i++)
 				{
 					sof_kisyu[i] = (int)Docum_long[i + 1381];
@@ -210,6 +211,7 @@ namespace LT_8N1
 			}catch(Exception lerr){
 				MessageBox.Show("Error1064: " + lerr.Message);
 			}
+			ma_racknu = irak;
 		}
 
 		//*************************** チャンネルの一覧

@@ -15,14 +15,14 @@ namespace LT_8N1.Tests
 	public class GraphFiles : IDisposable
 	{
 		public readonly string Dir, Ln8;
+		public static readonly string Unit = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/unit1.txt"));
 
 		public GraphFiles()
 		{
 			Dir = Path.Combine(Path.GetTempPath(), "graph" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Directory.CreateDirectory(Dir);
 			Ln8 = Path.Combine(Dir, "rec.ln8");
-			string unit = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/unit1.txt"));
-			Ui.Record(unit, Ln8);
+			Ui.Record(Unit, Ln8);
 		}
 
 		// A string the program keeps in the registry (RegistryCon's key).
@@ -379,25 +379,50 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// A file recorded from two racks (2 and 3 boards), opened with no unit connected: both racks are listed.
 		[Fact]
 		public void MeasuredConditionsComeFromTheFileHeader()
 		{
-			var m = Open(Copy());
+			string u2 = Path.Combine(dir, "u2.txt"), two = Path.Combine(dir, "two.ln8");
+			File.WriteAllLines(u2, Enumerable.Repeat(string.Join(" ", Enumerable.Repeat("30.000", 24)), 36));
+			GraphFiles.Reg("OpenFL8N", "SavDiret", dir);
+			Ui.Record(GraphFiles.Unit + Path.PathSeparator + u2, two);
+			var m = Open(two);
 			try
 			{
-				string title = null, interval = null;
-				int units = 0;
+				string title = null, interval = null, sensor = null;
+				string[] rack1 = null, rack2 = null;
+				int racks = 0;
+				Func<Form, string[]> boards = d => Ui.All(d).OfType<RadioButton>()
+					.Where(r => r.Name.StartsWith("setofcradB") && r.Enabled && r.Name.Length == 12 && r.Name[10] >= '1')
+					.OrderBy(r => r.Name).Select(r => r.Text).ToArray();
 				Ui.Answer(d =>
 				{
 					title = d.Text;
 					interval = Ui.Field<ComboBox>(d, "setofccomB1").Text;
-					units = Ui.All(d).OfType<RadioButton>().Count(r => r.Name.StartsWith("setofcradB") && r.Enabled && r.Name.Length == 12 && r.Name[10] >= '1');
+					rack1 = boards(d);
+					racks = Ui.Field<ComboBox>(d, "setofccomB2").Items.Count;
 					Ui.Click(d, "ＯＫ");
 				});
 				Ui.Run(() => Ui.Menu(m, "graMeasuCMenuI").PerformClick());
 				Assert.StartsWith("計測条件の設定", title);
 				Assert.False(string.IsNullOrEmpty(interval));
-				Assert.Equal(2, units);
+				Assert.Equal(new[] { "１", "２" }, rack1);
+				Assert.Equal(2, racks);
+				Assert.Equal(1, Ui.Run(() => m.Getma_racknu()));		// the connected racks, as before
+
+				// ラックの選択 → rack 2: its own boards and sensors
+				Ui.Answer(d =>
+				{
+					ComboBox rack = Ui.Field<ComboBox>(d, "setofccomB2");
+					rack.SelectedIndex = rack.Items.Count - 1;
+					rack2 = boards(d);
+					sensor = Ui.Field<TextBox>(d, "setofctexB11").Text;
+					Ui.Click(d, "ＯＫ");
+				});
+				Ui.Run(() => Ui.Menu(m, "graMeasuCMenuI").PerformClick());
+				Assert.Equal(new[] { "14", "15", "16" }, rack2);
+				Assert.NotEmpty(sensor);
 			}
 			finally { Ui.Close(m); }
 		}
