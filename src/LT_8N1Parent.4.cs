@@ -520,9 +520,9 @@ namespace LT_8N1
             SetLTRealCab(4, 0xab);
             main_sffg[120] = 0;
 
-            // The sums are divided by 10 to give means, but only for slots 0 to 469. Second-point
-            // slots from 1050 are averaged inside the per-channel loop below.
-            for ( i = 0 ; i < 470 ; i++ ) m_wridbf[i] = m_wridbf[i] / 10;
+            // The sums are divided by 10 to give means, for slots 0 to 469 (first point) and 1050
+            // to 1519 (second point).
+            for ( i = 0 ; i < 470 ; i++ ) { m_wridbf[i] = m_wridbf[i] / 10; m_wridbf[1050+i] = m_wridbf[1050+i] / 10; }
 
             for ( i = 0 ; i < doc_arrayl9.Count / 2 ; i++ ) {
                ichn = (int) doc_arrayl9[i * 2];

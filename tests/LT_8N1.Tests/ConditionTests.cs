@@ -14,14 +14,14 @@ namespace LT_8N1.Tests
 	// What the unit received is read back through the program: the dialogs show what the unit answers.
 	public class ConditionTests
 	{
-		// One board of 8 channels: 11 at 25.000 ℃, 12 at 24.900 ℃, the others at 20 ℃.
-		static LT_8N1Parent Start(bool unit)
+		// One board of 8 channels: 11 at 25.000 ℃, 12 at 24.900 ℃, the others at 20 ℃ (or the lines given).
+		static LT_8N1Parent Start(bool unit, IEnumerable<string> lines = null)
 		{
 			string f = null;
 			if (unit)
 			{
 				f = Path.Combine(Path.GetTempPath(), "cond" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
-				File.WriteAllLines(f, Enumerable.Repeat("25.000 24.900 20 20 20 20 20 20", 20));
+				File.WriteAllLines(f, lines ?? Enumerable.Repeat("25.000 24.900 20 20 20 20 20 20", 20));
 			}
 			Environment.SetEnvironmentVariable("LT_UNIT", f);
 			// The program writes times with DateTime.ToString() and reads them back as "yyyy/MM/dd H:mm:ss".
@@ -350,6 +350,42 @@ namespace LT_8N1.Tests
 				Ui.Run(() => Ui.Menu(m, "ltctemproofMenuI").PerformClick());
 				Assert.Equal("計測中で接続できません。", said.Single());
 				Ui.Run(() => { F<System.Windows.Forms.Timer>(m, "timer1").Enabled = false; m.main_Setsffg(120, 0); });
+			}
+			finally { Stop(m); }
+		}
+
+		// Two-point method: channels 12-14 differ from the reference 11 by known amounts at 20 ℃ (the
+		// first 12 lines) and at 25.1 ℃ (the next 14). The 0x77 frame is read as the program sent it.
+		[Fact]
+		public void TwoPointCalibrationSendsBothPoints()
+		{
+			var m = Start(true, Enumerable.Repeat("20.000 20.050 19.800 20.300 20 20 20 20", 12)
+				.Concat(Enumerable.Repeat("25.100 25.000 25.350 24.200 20 20 20 20", 14)));
+			try
+			{
+				var said = new List<string>();
+				byte[] sent = null;
+				Dialog<DispProgre2>(f =>
+				{
+					F<RadioButton>(f, "disprofradB2").PerformClick();
+					F<TextBox>(f, "disproftextB1").Text = "0";
+					F<TextBox>(f, "disproftextB2").Text = "0";
+					F<TextBox>(f, "disproftextB3").Text = "11";
+					F<TextBox>(f, "disproftextB4").Text = "12-14";
+					Ui.Click(f, "ＯＫ");
+				});
+				Box(said);															// 低温状態が安定してから…
+				Ui.Run(() => Ui.Menu(m, "ltctemproofMenuI").PerformClick());
+				var stop = Ui.Run(() => F<DispStopB>(m, "DiStopB"));
+				Ui.Run(() => Ui.Click(stop, "低 温"));
+				Ui.Until(() => Ui.All(stop).Any(c => c.Text == "基準温度: 25.100℃") && Ui.All(stop).Any(c => c.Text == "高 温" && c.Enabled), 30000);
+				Ui.Answer(f => { sent = (byte[])F<byte[]>(m, "ltC3t").Clone(); said.Add(Ui.Text(f)); f.DialogResult = DialogResult.OK; });
+				Ui.Run(() => Ui.Click(stop, "高 温"));
+				Ui.Until(() => said.Count > 1, 30000);
+				Assert.Equal("温度センサーの校正が終了しました。", said[1]);
+				Assert.Equal(new[] { 0x77, 20000, 25100 }, new[] { sent[4], BitConverter.ToInt32(sent, 8), BitConverter.ToInt32(sent, 12) });
+				Assert.Equal(new[] { 0, -50, 200, -300, 0, 0, 0, 0, 0, 100, -250, 900, 0, 0, 0, 0 },
+					Enumerable.Range(0, 16).Select(j => (int)BitConverter.ToInt16(sent, 20 + j * 2)));
 			}
 			finally { Stop(m); }
 		}
