@@ -956,6 +956,7 @@ namespace LT_8N1
 			SetTempRT stmom = new SetTempRT(mainWind,sesdt,iensyu,kcsd);
 			
 			if((maro & 0xE000) == 0x6000) {
+				mainWind.GetDRTRead(isofc_unis,ichan);
 				stmom.SetsetprtStr(mainWind.GetDoc_dubb(0).ToString(),0);
 				stmom.SetsetprtStr(mainWind.GetDoc_dubb(1).ToString(),1);
 				stmom.SetsetprtStr(mainWind.GetDoc_dubb(2).ToString(),2);

@@ -258,6 +258,38 @@ namespace LT_8N1.Tests
 			finally { Stop(m); }
 		}
 
+		// A B-constant sensor (0x6040) goes to the unit as a 0x44 frame and is read back (0x11) when its
+		// dialog opens again.
+		[Fact]
+		public void BConstantSensorComesBack()
+		{
+			var m = Start(true);
+			try
+			{
+				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				Dialog<SetTempRT>(t =>
+				{
+					F<TextBox>(t, "setprttexB1").Text = "3435";
+					F<TextBox>(t, "setprttexB2").Text = "25";
+					F<TextBox>(t, "setprttexB3").Text = "10000";
+					Ui.Click(t, "Ｂ定数から作成");
+					Ui.Click(t, "ＯＫ");
+				});
+				Ui.Run(() => { F<Button>(d, "setofcbut1").PerformClick(); Ui.Click(d, "ＯＫ"); });
+				Ui.Until(() => d.IsDisposed);
+				d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				string[] back = null;
+				Dialog<SetTempRT>(t =>
+				{
+					back = new[] { F<TextBox>(t, "setprttexB1").Text, F<TextBox>(t, "setprttexB2").Text, F<TextBox>(t, "setprttexB3").Text };
+					Ui.Click(t, "キャンセル");
+				});
+				Ui.Run(() => { F<Button>(d, "setofcbut1").PerformClick(); Ui.Click(d, "キャンセル"); });
+				Assert.Equal(new[] { "3435", "25", "10000" }, back);
+			}
+			finally { Stop(m); }
+		}
+
 		[Fact]
 		public void WrongStartTimeIsRefusedAndNothingIsSent()
 		{
