@@ -63,6 +63,7 @@ namespace LT_8N1
 		/// </summary>
 		private void LtDataSave()
 		{
+			if(main_sffg[120] != 0){return;}
 			try{
 				int i,kenc = 0;
 				string aaa = "";

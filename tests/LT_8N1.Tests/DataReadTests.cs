@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using FTD2XX_NET;
 using Xunit;
 
@@ -107,6 +108,28 @@ namespace LT_8N1.Tests
 				var got = ReadBack(m);
 				AssertRows(v1, got, 1);
 				AssertRows(v2, got, 105);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// A second click of the toolbar button while the read runs opens nothing and leaves the read whole.
+		[Fact]
+		public void SecondReadWhileReadingDoesNothing()
+		{
+			string d = NewDir(), ln8 = Path.Combine(d, "twice.ln8");
+			var v = Readings(Path.Combine(d, "u1.txt"), 10000, 8, 20);
+			Environment.SetEnvironmentVariable("LT_UNIT", Path.Combine(d, "u1.txt"));
+			var m = Ui.Start();
+			Ui.Answer(f => Ui.FileName(f, ln8));
+			try
+			{
+				Ui.Run(() => m.BeginInvoke((Action)(() => Ui.Menu(m, "ltcDataSaveMenuI").PerformClick())));
+				Ui.Until(() => Ui.Field<Form>(m, "ProgForm") is Form p && Ui.All(p).Any(c => c.Text.Contains("％")));
+				Ui.Answer(f => { said = Ui.Text(f); f.Close(); });
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1DataSavBut").PerformClick());
+				Ui.Until(() => m.main_Getsffg(120) == 0, 60000);
+				AssertRows(v, ReadBack(m), 1);
+				Assert.Null(said);
 			}
 			finally { Ui.Close(m); }
 		}
