@@ -307,6 +307,7 @@ namespace LT_8N1
 					for(i = 0; i < 7; i++){docdis_stri[i] = RegistryCon.RegGetViwGRNSt(i);}
 					for(i = 0; i < 2560; i++){docdis_doub[i] = 0;}
 				}
+				docdis_stri[1] = "0";
 				// DispGrdNum(iifg 0) は docdis_* から読む
 				DispGrdNum dgrdnu = new DispGrdNum(this,0,0,0);
 				if((dgrdnu.ShowDialog() == DialogResult.OK) && (dgrdnu.GetdgrdnuDat(-1) == 0))

@@ -344,6 +344,25 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// With fresh settings the grid's dialog holds 表示時間 0 and its OK opens the view.
+		[Fact]
+		public void GridViewOpensOnItsFirstUse()
+		{
+			string d = NewDir(), ln8 = Copy(d, "f.ln8"), time = null, said = null;
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => { time = Priv<TextBox>(f, "dgrdnumtexB5").Text; f.BeginInvoke((Action)(() => Ui.Click(f, "ＯＫ"))); });
+				Ui.Answer(f => { said = Ui.Text(f); f.Close(); });
+				Ui.Run(() => Ui.Menu(m, "graGridNMenuI").PerformClick());
+				Assert.Null(said);
+				Assert.Equal("0", time);
+				Assert.Single(Ui.Run(() => m.MdiChildren.OfType<ViewGrdNum>().ToList()));
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void TextBoxShowsValuesBetweenTwoPointsAndWritesThemToCsv()
 		{
