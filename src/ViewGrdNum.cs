@@ -1513,7 +1513,6 @@ namespace LT_8N1
             ViewgriT_CalmxLi(vgdndi_long[0], 1, gw, m_vgdnFont, 0, 20);
             gw.ResetTransform();
             fnt.Dispose(); 
-            gw.Dispose();
         }
 
         //印刷の初期化

@@ -1640,7 +1640,6 @@ namespace LT_8N1
 			else e.HasMorePages = false;
 			grfx.ResetTransform();
 			fntGD.Dispose();
-			grfx.Dispose();
 		}
 
 		private void printDocument1_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)

@@ -344,6 +344,32 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// 印刷 from the toolbar twice on the numeric view, then on the grid view: each prints and the program goes on.
+		[Fact]
+		public void NumericAndGridViewsPrintTwiceInARow()
+		{
+			string d = NewDir(), ln8 = Copy(d, "p.ln8");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				foreach (string view in new[] { "graNumerMenuI", "graGridNMenuI" })
+				{
+					Ui.Answer(f => Ui.Click(f, "ＯＫ"));
+					Ui.Run(() => Ui.Menu(m, view).PerformClick());
+					int pages = 0;
+					Ui.Run(() => Ui.Field<System.Drawing.Printing.PrintDocument>(m.ActiveMdiChild, "printDocument1").PrintPage += (s, e) => pages++);
+					for (int n = 1; n <= 2; n++)
+					{
+						Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1PrintBut").PerformClick());
+						Ui.Until(() => pages == n);
+					}
+					Ui.Run(() => m.ActiveMdiChild.Close());		// a view left open could take the next view's request
+				}
+			}
+			finally { Ui.Close(m); }
+		}
+
 		// With fresh settings the grid's dialog holds 表示時間 0 and its OK opens the view.
 		[Fact]
 		public void GridViewOpensOnItsFirstUse()
