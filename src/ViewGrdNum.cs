@@ -780,7 +780,6 @@ namespace LT_8N1
             float fi;
             float hd = m_vgdnFsif / 10.0f;     //
 
-            vgdndi_stdb.Length = 0;
             string t = "";
             for (ka = 0; ka < dan; ka++) //ラックのスパン
             {
@@ -880,8 +879,7 @@ namespace LT_8N1
                 mainWind.FReadd(1, 0, lpoi * dlg, dlg, 0);
             }
             ViewT1_TimeDis();   //時間表示
-            // The buffer is cleared here and again by each rack title, so only the last rack's
-            // text remains for ViewgriT_CalmxLi to draw.
+            // The buffer is cleared once here; each rack then adds its title and values.
             vgdndi_stdb.Length = 0;      //
 
             double sw = 0;

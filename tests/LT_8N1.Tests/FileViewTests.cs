@@ -389,6 +389,33 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// A file recorded from two racks: each rack's block of the grid holds its own units and values.
+		[Fact]
+		public void GridViewShowsEachRackOfATwoRackFile()
+		{
+			string d = NewDir(), ln8 = Path.Combine(d, "two.ln8");
+			string[] u = { Path.Combine(d, "u1.txt"), Path.Combine(d, "u2.txt") };
+			File.WriteAllLines(u[0], Enumerable.Repeat("11.5 12.5 13.5 14.5 15.5 16.5 17.5 18.5", 4));
+			File.WriteAllLines(u[1], Enumerable.Repeat("61.5 62.5 63.5 64.5 65.5 66.5 67.5 68.5", 4));
+			Ui.Record(string.Join(Path.PathSeparator.ToString(), u), ln8);
+			Environment.SetEnvironmentVariable("LT_UNIT", string.Join(Path.PathSeparator.ToString(), u));	// the racks stay connected
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => Ui.Click(f, "ＯＫ"));
+				Ui.Run(() => Ui.Menu(m, "graGridNMenuI").PerformClick());
+				var v = Ui.Run(() => m.MdiChildren.OfType<ViewGrdNum>().Single());
+				Ui.Until(() => Priv<StringBuilder>(v, "vgdndi_stdb").Length > 0);
+				string[] l = Ui.Run(() => Priv<StringBuilder>(v, "vgdndi_stdb").ToString()).Split(new[] { "\r\n" }, StringSplitOptions.None);
+				Assert.StartsWith(" 1Unit", l[0]);
+				Assert.Equal(F(11.5, 3), l[1].Trim());
+				Assert.StartsWith("14Unit", l[9]);
+				Assert.Equal(F(61.5, 3), l[10].Trim());
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void TextBoxShowsValuesBetweenTwoPointsAndWritesThemToCsv()
 		{
