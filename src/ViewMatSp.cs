@@ -821,6 +821,7 @@ namespace LT_8N1
 				// The built-in overwrite prompt is turned off because the code asks for overwrite
 				// confirmation itself after the dialog closes.
 				saveFileDialog1.OverwritePrompt = false;
+				savtxname = "";
 				if( saveFileDialog1.ShowDialog() == DialogResult.OK ){
 					DialogResult result = DialogResult.Yes;
 					if( File.Exists(saveFileDialog1.FileName) ){
@@ -852,8 +853,7 @@ namespace LT_8N1
 				}
 
 				saveFileDialog1.Dispose();
-				// If the dialog is cancelled or the overwrite is declined, savtxname is left empty
-				// or unchanged. An earlier name may still be set from a previous save.
+				// If the dialog is cancelled or the overwrite is declined, savtxname is left empty.
 				if( savtxname == null || savtxname.Length < 3){
 					MessageBox.Show("格納名称が適切ではありません。");
 					return ;

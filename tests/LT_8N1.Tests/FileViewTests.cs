@@ -460,6 +460,33 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// ファイル作成 to a.csv, then ファイル作成 cancelled: a.csv is left as it was written.
+		[Fact]
+		public void TextBoxSaveCancelledLeavesTheEarlierFile()
+		{
+			string d = NewDir(), ln8 = Copy(d, "s.ln8"), csv = Path.Combine(d, "a.csv"), said = null;
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => { Priv<TextBox>(f, "disimstexB2").Text = "6"; Ui.Click(f, "ＯＫ"); });	// the file ends before point 100
+				Ui.Run(() => Ui.Menu(m, "graTextBoxMenuI").PerformClick());
+				var v = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Last());		// a window of its own: an earlier test's may still be open
+				Ui.Run(() => Priv<CheckBox>(v, "textboxBox1").Checked = true);
+				Ui.Answer(f => CsvName(f, csv));
+				Ui.Run(() => Ui.Click(v, "ファイル作成"));
+				string was = File.ReadAllText(csv);
+				Ui.Run(() => Priv<CheckBox>(v, "textboxBox1").Checked = false);		// the box changes to tabs
+				Ui.Answer(f => Ui.Click(f, "Cancel", "キャンセル"));
+				Ui.Answer(f => { said = Ui.Text(f); f.Close(); });
+				Ui.Run(() => Ui.Click(v, "ファイル作成"));
+				Assert.Equal(was, File.ReadAllText(csv));
+				Assert.Equal("格納名称が適切ではありません。", said);
+				Ui.Run(() => v.Close());
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void TextConversionWritesTheFileValuesToCsv()
 		{
