@@ -344,6 +344,78 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// 印刷 from the toolbar twice on the numeric view, then on the grid view: each prints and the program goes on.
+		[Fact]
+		public void NumericAndGridViewsPrintTwiceInARow()
+		{
+			string d = NewDir(), ln8 = Copy(d, "p.ln8");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				foreach (string view in new[] { "graNumerMenuI", "graGridNMenuI" })
+				{
+					Ui.Answer(f => Ui.Click(f, "ＯＫ"));
+					Ui.Run(() => Ui.Menu(m, view).PerformClick());
+					int pages = 0;
+					Ui.Run(() => Ui.Field<System.Drawing.Printing.PrintDocument>(m.ActiveMdiChild, "printDocument1").PrintPage += (s, e) => pages++);
+					for (int n = 1; n <= 2; n++)
+					{
+						Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1PrintBut").PerformClick());
+						Ui.Until(() => pages == n);
+					}
+					Ui.Run(() => m.ActiveMdiChild.Close());		// a view left open could take the next view's request
+				}
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// With fresh settings the grid's dialog holds 表示時間 0 and its OK opens the view.
+		[Fact]
+		public void GridViewOpensOnItsFirstUse()
+		{
+			string d = NewDir(), ln8 = Copy(d, "f.ln8"), time = null, said = null;
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => { time = Priv<TextBox>(f, "dgrdnumtexB5").Text; f.BeginInvoke((Action)(() => Ui.Click(f, "ＯＫ"))); });
+				Ui.Answer(f => { said = Ui.Text(f); f.Close(); });
+				Ui.Run(() => Ui.Menu(m, "graGridNMenuI").PerformClick());
+				Assert.Null(said);
+				Assert.Equal("0", time);
+				Assert.Single(Ui.Run(() => m.MdiChildren.OfType<ViewGrdNum>().ToList()));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// A file recorded from two racks: each rack's block of the grid holds its own units and values.
+		[Fact]
+		public void GridViewShowsEachRackOfATwoRackFile()
+		{
+			string d = NewDir(), ln8 = Path.Combine(d, "two.ln8");
+			string[] u = { Path.Combine(d, "u1.txt"), Path.Combine(d, "u2.txt") };
+			File.WriteAllLines(u[0], Enumerable.Repeat("11.5 12.5 13.5 14.5 15.5 16.5 17.5 18.5", 4));
+			File.WriteAllLines(u[1], Enumerable.Repeat("61.5 62.5 63.5 64.5 65.5 66.5 67.5 68.5", 4));
+			Ui.Record(string.Join(Path.PathSeparator.ToString(), u), ln8);
+			Environment.SetEnvironmentVariable("LT_UNIT", string.Join(Path.PathSeparator.ToString(), u));	// the racks stay connected
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => Ui.Click(f, "ＯＫ"));
+				Ui.Run(() => Ui.Menu(m, "graGridNMenuI").PerformClick());
+				var v = Ui.Run(() => m.MdiChildren.OfType<ViewGrdNum>().Single());
+				Ui.Until(() => Priv<StringBuilder>(v, "vgdndi_stdb").Length > 0);
+				string[] l = Ui.Run(() => Priv<StringBuilder>(v, "vgdndi_stdb").ToString()).Split(new[] { "\r\n" }, StringSplitOptions.None);
+				Assert.StartsWith(" 1Unit", l[0]);
+				Assert.Equal(F(11.5, 3), l[1].Trim());
+				Assert.StartsWith("14Unit", l[9]);
+				Assert.Equal(F(61.5, 3), l[10].Trim());
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void TextBoxShowsValuesBetweenTwoPointsAndWritesThemToCsv()
 		{
@@ -384,6 +456,33 @@ namespace LT_8N1.Tests
 				Ui.Run(() => Ui.Click(v, "ファイル作成"));
 				Assert.Equal(Ui.Run(() => tb.Text) + "\r\n", File.ReadAllText(csv));
 				Assert.Contains(F(V(6, 1), 3), File.ReadAllText(csv));
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// ファイル作成 to a.csv, then ファイル作成 cancelled: a.csv is left as it was written.
+		[Fact]
+		public void TextBoxSaveCancelledLeavesTheEarlierFile()
+		{
+			string d = NewDir(), ln8 = Copy(d, "s.ln8"), csv = Path.Combine(d, "a.csv"), said = null;
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => { Priv<TextBox>(f, "disimstexB2").Text = "6"; Ui.Click(f, "ＯＫ"); });	// the file ends before point 100
+				Ui.Run(() => Ui.Menu(m, "graTextBoxMenuI").PerformClick());
+				var v = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Last());		// a window of its own: an earlier test's may still be open
+				Ui.Run(() => Priv<CheckBox>(v, "textboxBox1").Checked = true);
+				Ui.Answer(f => CsvName(f, csv));
+				Ui.Run(() => Ui.Click(v, "ファイル作成"));
+				string was = File.ReadAllText(csv);
+				Ui.Run(() => Priv<CheckBox>(v, "textboxBox1").Checked = false);		// the box changes to tabs
+				Ui.Answer(f => Ui.Click(f, "Cancel", "キャンセル"));
+				Ui.Answer(f => { said = Ui.Text(f); f.Close(); });
+				Ui.Run(() => Ui.Click(v, "ファイル作成"));
+				Assert.Equal(was, File.ReadAllText(csv));
+				Assert.Equal("格納名称が適切ではありません。", said);
+				Ui.Run(() => v.Close());
 			}
 			finally { Ui.Close(m); }
 		}
