@@ -3,7 +3,8 @@
 // The environment variable LT_UNIT selects the units: readings files separated by
 // Path.PathSeparator, one rack each (serial numbers LTUNIT1, LTUNIT2, ... by position). A readings
 // file holds one sample a line, whitespace-separated values in degrees C, one column a channel;
-// the columns fix the boards, 8 channels each, at most 13. LT_UNIT unset: no unit is connected.
+// the columns fix the boards, 8 channels each, at most 13; an optional board-type line and blank
+// lines between recordings are described in LtUnit.cs. LT_UNIT unset: no unit is connected.
 // Each rack is an emulated unit (LtUnit.cs). Read never blocks; all members are thread-safe.
 using System;
 using System.Collections.Generic;
