@@ -14,14 +14,18 @@ namespace LT_8N1.Tests
 	// What the unit received is read back through the program: the dialogs show what the unit answers.
 	public class ConditionTests
 	{
-		// One board of 8 channels: 11 at 25.000 ℃, 12 at 24.900 ℃, the others at 20 ℃.
-		static LT_8N1Parent Start(bool unit)
+		// One board of 8 channels: 11 at 25.000 ℃, 12 at 24.900 ℃, the others at 20 ℃. With `types`, the
+		// readings file starts with that board-type line and holds a board of these readings for each type.
+		static LT_8N1Parent Start(bool unit, string types = null)
 		{
 			string f = null;
 			if (unit)
 			{
 				f = Path.Combine(Path.GetTempPath(), "cond" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
-				File.WriteAllLines(f, Enumerable.Repeat("25.000 24.900 20 20 20 20 20 20", 20));
+				string row = "25.000 24.900 20 20 20 20 20 20";
+				var lines = Enumerable.Repeat(row, 20);
+				if (types != null) lines = new[] { "# " + types }.Concat(Enumerable.Repeat(string.Join(" ", types.Split(' ').Select(t => row)), 20));
+				File.WriteAllLines(f, lines);
 			}
 			Environment.SetEnvironmentVariable("LT_UNIT", f);
 			// The program writes times with DateTime.ToString() and reads them back as "yyyy/MM/dd H:mm:ss".
@@ -173,20 +177,19 @@ namespace LT_8N1.Tests
 			finally { Stop(m); }
 		}
 
-		// The emulated unit has no averaging unit: the test makes board 1 one (type 0x1000) after the
-		// program has read the boards, then shows that board again. Contact output (DCUContact, 0x44 of
-		// 18 bytes) and DC output formula (SetDCSpr, 0x44 of 434) are read back through 0xAA.
+		// The readings file makes board 2 an averaging unit (type 4096). Contact output (DCUContact, 0x44
+		// of 18 bytes) and DC output formula (SetDCSpr, 0x44 of 434) are read back through 0xAA.
 		[Fact]
 		public void ContactOutputOfTheAveragingUnit()
 		{
-			var m = Start(true);
+			var m = Start(true, "1 4096");
 			try
 			{
+				var said = new List<string>();
 				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
 				Ui.Run(() =>
 				{
-					F<int[]>(m, "sof_kisyu")[0] = 0x1000;
-					F<RadioButton>(d, "setofcradB11").PerformClick();
+					F<RadioButton>(d, "setofcradB12").PerformClick();
 					Assert.True(F<Button>(d, "setofcbut11").Visible);
 				});
 				Dialog<DCUContact>(t =>
@@ -206,37 +209,52 @@ namespace LT_8N1.Tests
 				Ui.Run(() => Ui.Click(d, "接点出力１"));
 				Assert.Equal(new[] { "12", "1", "30.5" }, back);
 
-				// 平均温度: the DC output formula of channel 1 (SetDCSpr), sent as a 0x44 frame
+				// 平均温度: the DC output formula of channel 1 (SetDCSpr), sent as a 0x44 frame; one the
+				// program cannot read is refused and not sent.
 				string[] dc = null;
 				Dialog<SetDCSpr>(t =>
 				{
 					dc = new[] { F<TextBox>(t, "setdcstexB1").Text };
-					F<TextBox>(t, "setdcstexB1").Text = "+0.5D11+0.5D12";
+					F<TextBox>(t, "setdcstexB1").Text = "0.5D11+0.5D12-1.5";
 					Ui.Click(t, "ＯＫ");
 				});
 				Ui.Run(() => F<Button>(d, "setofcbut1").PerformClick());
 				Assert.Equal("", dc[0]);
+				Dialog<SetDCSpr>(t => { F<TextBox>(t, "setdcstexB1").Text = "abc"; Ui.Click(t, "ＯＫ"); });
+				Box(said);
+				Ui.Run(() => F<Button>(d, "setofcbut1").PerformClick());
+				Assert.Equal("文字列が解釈できません。", said.Single());
 				Dialog<SetDCSpr>(t =>
 				{
 					dc = new[] { F<TextBox>(t, "setdcstexB1").Text };
 					Ui.Click(t, "キャンセル");
 				});
 				Ui.Run(() => { F<Button>(d, "setofcbut1").PerformClick(); Ui.Click(d, "キャンセル"); });
-				Assert.Equal("0.5D11+0.5D12", dc[0]);
+				Assert.Equal("0.5D11+0.5D12-1.5", dc[0]);
 			}
 			finally { Stop(m); }
 		}
 
-		// A unit whose model word has 0x100 (status bytes 38..41) picks its thermistor in OtherTherm. The
-		// emulated unit reports model 0, so the test sets the model word the program read.
+		// 製造ジグ→ｼﾘｱﾙVer,Span sets the unit's serial number and model (status bytes 34..41); a unit of
+		// model 256 (0x100) picks its thermistor in OtherTherm.
 		[Fact]
 		public void OtherThermistorOfTheModel()
 		{
 			var m = Start(true);
 			try
 			{
+				var said = new List<string>();
+				Dialog<manufsave>(f =>
+				{
+					var tb = F<TextBox[]>(f, "textbm");
+					tb[0].Text = "123"; tb[1].Text = "256";
+					Ui.Click(f, "ＯＫ");
+				});
+				Box(said);
+				Ui.Run(() => Ui.Menu(m, "manufMenuSer").PerformClick());
+				Assert.Equal("機種の設定は正常にできました。", said.Single());
 				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
-				Ui.Run(() => typeof(LT_8N1Parent).GetField("main_mkis", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, 0x100));
+				Ui.Run(() => Assert.EndsWith("00123", d.Text));
 				Dialog<OtherTherm>(t =>
 				{
 					F<ComboBox>(t, "oththrcomB2").SelectedIndex = 2;					// ＣＮ０３
@@ -254,6 +272,15 @@ namespace LT_8N1.Tests
 					Assert.Equal("立山:ＣＮ０３: -20～130℃", F<TextBox>(d, "setofctexB11").Text);
 					Ui.Click(d, "キャンセル");
 				});
+				// After that status read the jig offers the serial number and model the unit reported.
+				string[] offered = null;
+				Dialog<manufsave>(f =>
+				{
+					offered = F<TextBox[]>(f, "textbm").Take(2).Select(x => x.Text).ToArray();
+					Ui.Click(f, "キャンセル");
+				});
+				Ui.Run(() => Ui.Menu(m, "manufMenuSer").PerformClick());
+				Assert.Equal(new[] { "123", "256" }, offered);
 			}
 			finally { Stop(m); }
 		}
@@ -379,17 +406,6 @@ namespace LT_8N1.Tests
 				Box(said);
 				item("ｼﾘｱﾙVer,Span");
 				Assert.StartsWith("指定した値が正しくありません。", said.Single());
-
-				said.Clear();
-				Dialog<manufsave>(f =>
-				{
-					var tb = F<TextBox[]>(f, "textbm");
-					tb[0].Text = "123"; tb[1].Text = "256"; tb[2].Text = "100";
-					Ui.Click(f, "ＯＫ");
-				});
-				Box(said);
-				item("ｼﾘｱﾙVer,Span");
-				Assert.Equal("機種の設定は正常にできました。", said.Single());
 
 				said.Clear();
 				Box(said); Box(said);

@@ -262,6 +262,48 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// A unit holding two recordings (a blank line between them in its readings file): the data read
+		// writes both into X.ln8 and each into a file of its own (X_1.ln8, X_2.ln8) with its own start;
+		// 複数記録 lists both and the view jumps to the second.
+		[Fact]
+		public void SecondRecordingIsWrittenApartAndJumpedTo()
+		{
+			string u = Path.Combine(dir, "two.txt"), f = Path.Combine(dir, "two.ln8");
+			File.WriteAllLines(u, new[] { "20 21", "22 23", "24 25", "", "30 31", "32 33" });
+			GraphFiles.Reg("OpenFL8N", "SavDiret", dir);
+			Ui.Record(u, f);
+			Assert.True(File.Exists(Path.Combine(dir, "two_2.ln8")));
+			var got = new object[3][];
+			for (int k = 0; k < 3; k++)
+			{
+				var mk = Open(k == 0 ? f : Path.Combine(dir, "two_" + k + ".ln8"));
+				got[k] = Ui.Run(() => { mk.FReadd(1, 0, 0, 2, 0); return new object[] { mk.GetDocm_Hlong(0), mk.main_GetStartDaTi(), mk.GetDocm_readdb(1) }; });
+				Ui.Close(mk);
+			}
+			Assert.Equal(new object[] { 5L, 3L, 2L }, got.Select(g => g[0]));
+			Assert.Equal(new object[] { 20.0, 20.0, 30.0 }, got.Select(g => g[2]));
+			Assert.Equal(got[0][1], got[1][1]);
+			Assert.Equal(3.0, ((DateTime)got[2][1] - (DateTime)got[1][1]).TotalSeconds);
+
+			var m = Open(f);
+			try
+			{
+				var v = OpenGraph(m, "2");
+				string[] items = null;
+				Ui.Answer(d =>
+				{
+					var l = Ui.Field<ListBox>(d, "matjaplistB1");
+					items = l.Items.Cast<object>().Select(x => x.ToString()).ToArray();
+					l.SelectedIndex = 1;
+					Ui.Click(d, "ＯＫ");
+				});
+				Ui.Run(() => Ui.Field<ToolStripButton>(m, "toolB1StartJBut").PerformClick());
+				Ui.Until(() => Ui.Pending == 0 && Ui.Field<long[]>(v, "vewgrf_long")[0] == 3);
+				Assert.Equal(2, items.Length);
+			}
+			finally { Ui.Close(m); }
+		}
+
 		// With the file open but no view, マークジャンプ leaves no command for the next view to find.
 		[Fact]
 		public void MarkJumpWithoutAViewLeavesNoCommand()
