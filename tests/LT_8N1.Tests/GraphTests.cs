@@ -15,7 +15,7 @@ namespace LT_8N1.Tests
 	public class GraphFiles : IDisposable
 	{
 		public readonly string Dir, Ln8;
-		public static readonly string Unit = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/unit1.txt"));
+		public static readonly string Unit = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(GraphFiles).Assembly.Location), "../../../../../stubs/unit1.txt"));
 
 		public GraphFiles()
 		{
