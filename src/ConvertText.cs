@@ -672,6 +672,15 @@ namespace LT_8N1
 		private void covtxtdefbut_Click(object sender, System.EventArgs e)
 		{
 			DialogResult ret = MessageBox.Show("デフォルトの条件を記録しますか？","",MessageBoxButtons.YesNoCancel); 
+			if(ret == DialogResult.Yes){
+				try{
+					GetcovtxtDat(1);
+				}
+				catch( Exception er ){
+					MessageBox.Show("指定した値が正しくありません。" + er.Message);
+					return;
+				}
+			}
 			// Cancel leaves everything unchanged. No and Yes both delete the default file first;
 			// No then clears the highlight, and Yes writes the current settings back as the new
 			// default.
@@ -917,7 +926,10 @@ namespace LT_8N1
 		private void covtxtbut2_Click(object sender, EventArgs e)
 		{
 			string strr = "";
-			int igr = Convert.ToInt32(covtxttexB8.Text);
+			int igr;
+			if(!int.TryParse(covtxttexB8.Text, out igr)){
+				igr = 0;
+			}
 			if(igr < 1 || igr > 99){
 				MessageBox.Show("グループ番号は１～９９にして下さい。");
 				return;
@@ -925,11 +937,15 @@ namespace LT_8N1
 			if(File.Exists(mainWind.DocFilGroup(igr))){
 				FileStream fs = new FileStream(mainWind.DocFilGroup(igr), FileMode.Open, FileAccess.Read);
 				BinaryReader sr = new BinaryReader(fs);
-				for(igr = 0; igr < fs.Length ; igr++){
-					strr += sr.ReadChar();
+				try{
+					for(igr = 0; fs.Position < fs.Length ; igr++){
+						strr += sr.ReadChar();
+					}
 				}
+				finally{
                 sr.Close();
                 fs.Close();
+				}
                 covtxttexB7.Text = strr;
             }
 			else{
