@@ -21,6 +21,7 @@ namespace LT_8N1
         private int idiss_Kiro;
         private int idiss_nflg;  // 戻り値
         private int idiss_colr;
+        private bool idiss_aerr;  // 設定時のエラー
 
         private System.Windows.Forms.Label label1;
 
@@ -439,8 +440,12 @@ namespace LT_8N1
                     MessageBox.Show("条件番号は１～９９にして下さい。");
                     return;
                 }
+                idiss_aerr = false;
                 amsArWSuc();
-
+                if (idiss_aerr)
+                {
+                    return;
+                }
 
                 mainWind.AmpDWrite(idiss_idis, idiss_inub, disams_int, ams_arrayl0);
                 // The group number is saved to the registry only after a successful write, and a
@@ -479,9 +484,9 @@ namespace LT_8N1
                 return -1;
             }
 
-            // Element 100 holds the last used condition number in its low four bits; element 101
+            // Element 100 holds the last used condition number; element 101
             // holds the colour.
-            idiss_Kiro = (disams_int[100] & 0x0F);
+            idiss_Kiro = disams_int[100];
 
             idiss_colr = disams_int[101];
             but3ColSet();
@@ -589,10 +594,9 @@ namespace LT_8N1
 
                 if (ikk > 0)
                 {
-                    // Only channels accepted in the loop below are written to the list, but the
-                    // count is the full number of parsed items, so a rejected channel leaves the
-                    // count larger than the list.
-                    disams_int[idiss_Kiro] = ikk;
+                    // Only channels accepted in the loop below are written to the list, and the
+                    // count is raised once for each record written.
+                    disams_int[idiss_Kiro] = 0;
                     disams_int[100] = idiss_Kiro;
                     int sct;
                     sct = 3999;
@@ -631,11 +635,11 @@ namespace LT_8N1
                             {
                                 // Record layout, five doubles per channel: flag, channel code,
                                 // range low, range high, colour.
-                                ams_arrayl0.Insert(idt + ncc * 5, (double)ict);
-                                ams_arrayl0.Insert(idt + ncc * 5 + 1, (double)ndd);
-                                ams_arrayl0.Insert(idt + ncc * 5 + 2, f1);
-                                ams_arrayl0.Insert(idt + ncc * 5 + 3, f2);
-                                ams_arrayl0.Insert(idt + ncc * 5 + 4, (double)idiss_colr);
+                                ams_arrayl0.Insert(idt + disams_int[idiss_Kiro] * 5, (double)ict);
+                                ams_arrayl0.Insert(idt + disams_int[idiss_Kiro] * 5 + 1, (double)ndd);
+                                ams_arrayl0.Insert(idt + disams_int[idiss_Kiro] * 5 + 2, f1);
+                                ams_arrayl0.Insert(idt + disams_int[idiss_Kiro] * 5 + 3, f2);
+                                ams_arrayl0.Insert(idt + disams_int[idiss_Kiro] * 5 + 4, (double)idiss_colr);
                             }
                             else
                             {
@@ -645,6 +649,7 @@ namespace LT_8N1
                                 ams_arrayl0.Add(f2);
                                 ams_arrayl0.Add((double)idiss_colr);
                             }
+                            disams_int[idiss_Kiro]++;
 
                         }
                     }
@@ -656,6 +661,7 @@ namespace LT_8N1
 
             catch(Exception er)
             {
+                idiss_aerr = true;
                 MessageBox.Show("設定した値が違います。" + er.Message);
             }
         }
@@ -824,7 +830,7 @@ namespace LT_8N1
 		private void disamsbut2_Click(object sender, System.EventArgs e)
 		{
 			String str = "";
-			int ndd = Convert.ToInt32(disamstexB6.Text);
+			int ndd; int.TryParse(disamstexB6.Text, out ndd);
 			if (ndd < 1 || ndd > 99)
 			{
 				MessageBox.Show("グループ番号は１～９９にして下さい。");
