@@ -170,6 +170,7 @@ namespace LT_8N1
 		          idg_alchset[i] = mainWind.GetDoc_Ddou(i) ;
 		       }
 
+		       idgrn_reav = mainWind.GetTempVAll();
 		       DGrdNumSet()  ;
 		       GrdNDispSet();
 		 }
