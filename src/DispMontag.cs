@@ -361,7 +361,7 @@ namespace LT_8N1
 
         /// <summary>
         /// This consumes the comma list in order and is called once per cell, row by row. Cells
-        /// that cannot take input get "" and use no entry.
+        /// that cannot take input get "". Only those inside the active grid use an entry.
         /// </summary>
         private string texchstr(int xs, int ys, string std)
         {
@@ -376,6 +376,11 @@ namespace LT_8N1
                 else if (texchorst(xs, ys) == true)
                 {
                     std = "";
+
+                    if (idmon_XSel >= xs && idmon_YSel >= ys)
+                    {
+                        idmon_cou++;
+                    }
                 }
                 else
                 {
