@@ -372,6 +372,18 @@ namespace LT_8N1
 		{
 			DialogResult drRet = MessageBox.Show("表示条件を記録しますか？",
 				"", MessageBoxButtons.YesNoCancel);
+			if(drRet == DialogResult.Yes)
+			{
+				try
+				{
+					GetdisnumDat(4);
+				}
+				catch(Exception et)
+				{
+					System.Windows.Forms.MessageBox.Show("指定した値が正しくありません。" + et.Message);
+					return;
+				}
+			}
 			if(drRet == DialogResult.No || drRet == DialogResult.Yes)
 			{
 				try
@@ -644,6 +656,15 @@ namespace LT_8N1
 		private void disnumbut2_Click(object sender, System.EventArgs e)
 		{
 			int ifg;
+			try
+			{
+				GetdisnumDat(4);
+			}
+			catch(Exception et)
+			{
+				System.Windows.Forms.MessageBox.Show("指定した値が正しくありません。" + et.Message);
+				return;
+			}
 
 			for(ifg = 0; ifg < 8; ifg++)
 			{
@@ -712,7 +733,16 @@ namespace LT_8N1
 		private void disnumbut3_Click(object sender, System.EventArgs e)
 		{
 			string mji = "";
-			int ikt = Convert.ToInt32(disnumtexB1.Text);
+			int ikt;
+			try
+			{
+				ikt = Convert.ToInt32(disnumtexB1.Text);
+			}
+			catch
+			{
+				System.Windows.Forms.MessageBox.Show("グループ番号は１～９９にして下さい。");
+				return;
+			}
 			// Group numbers run from 1 to 99, while memory numbers run from 1 to 10.
 			if(ikt < 1 || ikt > 99)
 			{
@@ -723,14 +753,19 @@ namespace LT_8N1
 			{
 				FileStream fs = new FileStream(mainWind.DocFilGroup(ikt), FileMode.Open, FileAccess.Read);
 				System.IO.BinaryReader br = new System.IO.BinaryReader(fs);
-				// One character is read per byte of file length, and ikt is reused as the loop
-				// counter after its check.
-				for(ikt = 0; ikt < fs.Length; ikt++)
+				// Characters are read until the stream position reaches the file length.
+				try
 				{
-					mji = mji + br.ReadChar();
+					while(fs.Position < fs.Length)
+					{
+						mji = mji + br.ReadChar();
+					}
 				}
-				br.Close();
-				fs.Close();
+				finally
+				{
+					br.Close();
+					fs.Close();
+				}
 				disnumtexB8.Text = mji;
 			}
 			else
