@@ -585,6 +585,12 @@ namespace LT_8N1
 		{
 			DialogResult result;
 			result = MessageBox.Show("デフォルトの条件を記録しますか？","",MessageBoxButtons.YesNoCancel);
+			int igrp;
+			if (result == DialogResult.Yes && !int.TryParse(disproftextB6.Text, out igrp))
+			{
+				MessageBox.Show("指定した値が正しくありません。");
+				return;
+			}
 			// Both Yes and No delete the existing defaults file, while Cancel does nothing. No
 			// leaves the dialog with no defaults, and Yes goes on to write new ones.
 			if (result == DialogResult.No || result == DialogResult.Yes)
@@ -640,7 +646,7 @@ namespace LT_8N1
 				// The loop reuses ich as its counter, so the group number is not available after
 				// this point. Each ReadChar decodes one character, so a multi-byte character uses
 				// up more than one byte of the length.
-				for (ich=0; ich<fs.Length; ich++)
+				for (ich=0; fs.Position<fs.Length; ich++)
 				{
 					strd = strd + br.ReadChar();
 				}
