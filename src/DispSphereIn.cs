@@ -499,6 +499,7 @@ namespace LT_8N1
             catch (Exception er)
             {
                 MessageBox.Show("Error5504: " + er.Message);
+                throw;
             }
         }
         //##
@@ -741,19 +742,20 @@ namespace LT_8N1
                         }
                         if (dissphlistV1.Items.Count >= idx)
                         {
-                            sph_arrayl1.Insert(idx, mainWind.RcChanIncr(iv));
                             if (dissphtextB3.Text.Length > 0 && dissphtextB3.Text != null)
                             {
                                 fv = Convert.ToSingle(dissphtextB3.Text);
                             }
                             // Blank boxes default the position to 100, and fv is reset before Y so
                             // an X value is not reused.
-                            sph_arrayl2.Insert(idx * 2, fv);
+                            float fx = fv;
                             fv = 100;
                             if (dissphtextB4.Text.Length > 0 && dissphtextB4.Text != null)
                             {
                                 fv = Convert.ToSingle(dissphtextB4.Text);
                             }
+                            sph_arrayl1.Insert(idx, mainWind.RcChanIncr(iv));
+                            sph_arrayl2.Insert(idx * 2, fx);
                             sph_arrayl2.Insert(idx * 2 + 1, fv);
                         }
                     }
