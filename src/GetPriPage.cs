@@ -147,6 +147,7 @@ namespace LT_8N1
 			if(prinpa_page < pri_ista || prinpa_page > pri_iend)
 			{
 				MessageBox.Show("設定が範囲外です。");
+				this.DialogResult = DialogResult.None;
 				return;
 			}
 
