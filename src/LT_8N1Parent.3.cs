@@ -522,6 +522,7 @@ namespace LT_8N1
 					}
 					if(iki != 0)
 					{
+						sosv = -1;
 						RealTimN page1 = new RealTimN(this,0);
 						if(kenc == 0)
 						{
