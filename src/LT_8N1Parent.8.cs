@@ -416,6 +416,7 @@ namespace LT_8N1 {
 				ltC3t[5] = 0x57;					// 87
 				ltC3t[6] = 25;						// singled_act
 				ltC3t[7] = 2;						// num * 8
+				ckf = -1;
 				ma_BytesW = 0;
 				ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);//Write
 				if (ftStatus == FTDI.FT_STATUS.FT_OK){
