@@ -204,8 +204,11 @@ namespace LT_8N1
         {
             // Rebuilding the list changes the selection, so the stored index is restored before
             // the row is written back.
+            int inif = imtjp_inif;
+            imtjp_inif = 0;
             MaTiLiSet();
             matjaplistB1.SelectedIndex = imtjp_itmn;  //コンボの選択を変更したらセットし直し
+            imtjp_inif = inif;
             MaTiLiStRW(1);//既存のファイルに上書きしますのでリスト番号で選択します
         }
 		
