@@ -419,10 +419,10 @@ namespace LT_8N1
 					break;
 			}
 			
-			// Uses 0x7FFFFFFF as the missing marker instead of 0x7FFFFFD2, because row 8 allows
-			// values up to 0x7FFFFFFF. A missing value therefore passes that row's check and is
-			// returned as it is.
-			kwk = GetRegData("DisTOL8N",sSel , 0x7FFFFFFF);
+			// Uses -1 as the missing marker instead of 0x7FFFFFD2, because row 8 allows
+			// values up to 0x7FFFFFFF. -1 lies below every lower limit in the table, so a
+			// missing value falls back to the row's default.
+			kwk = GetRegData("DisTOL8N",sSel , -1);
 			
 			if(kwk < iLim || kwk > iLig)
 				kwk = iLod;
