@@ -372,7 +372,7 @@ namespace LT_8N1
 
 				if(setprtcheckB2.Checked)
 				{
-					ssprt_kogs=SPRTDispGet(0);
+					ssprt_kogs=SPRTDispGet(1);
 					// The table is accepted only if the joined string has at least 3 characters.
 					// An empty table, or one that failed the check, leaves isprt_nflg at -1, and
 					// -1 marks the dialog result as not set.
