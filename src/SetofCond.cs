@@ -388,7 +388,7 @@ namespace LT_8N1
 					radracb[k].BackColor = SystemColors.Control;
 				}
 				for(k = isofc_unad; k < 13; k++) {
-					j = mainWind.cond_Getkisy(k+ii);
+					j = mainWind.cond_Getkisy(k+ii-isofc_unad);
 					if(j != 0) {
 						radracb[k].Enabled = true;
 						// The whole value 1 << 12 marks an averaging unit. Otherwise the low 6
@@ -998,7 +998,7 @@ namespace LT_8N1
 
 			// Bulk setting copies this channel's sensor to every channel of the unit that uses a
 			// built-in sensor.
-			if(setofcchek7.Checked && kt == 0) {
+			if(setofcchek7.Checked && kt == 0 && wwk == DialogResult.OK) {
 				if(isenctt == 1 || isenctt == 2) {
 					j = 8;
 					if(isenctt == 2) j = 4;
