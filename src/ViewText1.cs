@@ -1107,9 +1107,9 @@ namespace LT_8N1
 								m_viewmXpo = i;
 								break;
 							}
-						// A click on the position/time columns, or on the name line, does not
-						// start measuring mode.
-						if (m_viewmXpo < m_viewMinC || m_viewmYpo < 1) 
+						// A click on the position/time columns, or on the name or unit line, does
+						// not start measuring mode.
+						if (m_viewmXpo < m_viewMinC || m_viewmYpo < 2) 
 						{
 							m_viewmflg = 0;     
 							return;
@@ -1237,8 +1237,8 @@ namespace LT_8N1
 				{
 					// This is the jump size when moving down past the bottom of the window. It is
 					// half a screen, rounded down to a multiple of the step iw. iw is 1, or 0 when
-					// no value was written, so ix is never left at 0.
-					int ix = m_viewmxLi / 2 / iw * iw;
+					// no value was written, and ix is never left at 0.
+					int ix = iw > 0 ? m_viewmxLi / 2 / iw * iw : 0;
 					if (ix == 0) ix = 1;
 
 					// The cursor moves on only while a data row still exists below it. Otherwise
