@@ -553,7 +553,6 @@ public class ViewTopoG : System.Windows.Forms.Form
 				m_vtopinif = 0;
 				grp.DrawImage(topbitmap,0,0,topbitmap.Width,topbitmap.Height);
 			}
-			grp.Dispose();
 		}
 	}
 	private void VTopG_CalmxLi(Graphics grf, int itfg)
@@ -1309,7 +1308,6 @@ public class ViewTopoG : System.Windows.Forms.Form
 		VTopG_CalmxLi(prg,0);
 		prg.ResetTransform();
 		pfont.Dispose();
-		prg.Dispose();
 	}
 
 	private void printDocument1_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
