@@ -362,10 +362,10 @@ public class OtherTherm : System.Windows.Forms.Form
 			for(int icnt=0; icnt<xn; icnt++){
 				oththrcomB2.Items.Add(tatregsl[icnt]);
 			}
-			// Any starting index of 5 or more falls back to 0, so only indexes 0 to 4 are kept,
-			// e.g. isen = 5 preselects the first entry. A negative index throws on SelectedIndex
+			// Any starting index of 6 or more falls back to 0, so indexes 0 to 5 are kept.
+			// A negative index throws on SelectedIndex
 			// and ends in the Error6501 message.
-			if(iotht_cmb2 >= xn-1){
+			if(iotht_cmb2 >= xn){
 				iotht_cmb2 = 0;
 			}
 			oththrcomB2.SelectedIndex = iotht_cmb2;
