@@ -842,9 +842,8 @@ namespace LT_8N1
 				FileStream fd = new FileStream(mainWind.DocFilGroup(ndd),FileMode.Open,FileAccess.Read);
 				BinaryReader buf = new BinaryReader(fd);
 
-				// Reads one char per byte of file length; with a multi-byte encoding the reader
-				// may hit end of file before the loop ends.
-				for (int ncc = 0; ncc < fd.Length; ncc++)
+				// Reads one char at a time until the stream position reaches the file length.
+				for (int ncc = 0; fd.Position < fd.Length; ncc++)
 				{
 					str += buf.ReadChar();
 				}
