@@ -513,8 +513,6 @@ namespace LT_8N1
 					m_viewinif = 0;               // 全体描画時はここまで 
 				}
 				vScrollBar1.Value = DocSetScrVal(vt1dis_long[0], vt1dis_long[1]);
-				// The Graphics object belongs to the PaintEventArgs, yet it is disposed here.
-				e.Graphics.Dispose();
 			}
 		}
 		
