@@ -455,7 +455,6 @@ namespace LT_8N1
                 }
                 //スクロールバーの設定
                 vScrollBar1.Value = DocSetScrVal(vgdndi_long[0], vgdndi_long[1]);
-                gw.Dispose();
             }
         }
 
