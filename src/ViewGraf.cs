@@ -1010,7 +1010,6 @@ namespace LT_8N1
 						MessageBox.Show(  "Error2001:グラフ表示３。" );
 					}
 				}
-				grfSC.Dispose();
 			}
 		}
 		// 表示データを計算してgrfに描画する
