@@ -547,6 +547,66 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// チャンネルごとの表示条件 of the graph: a works in the dialog once it shows and ends with ＯＫ or キャンセル;
+		// box answers a message box it shows.
+		static void Amp(ViewGraf v, Action<Form> a, Action<Form> box = null)
+		{
+			Ui.Answer(d => Later(d, () => a(d)));
+			if (box != null) Ui.Answer(box);
+			Ui.Run(() => Item(v, "ngrconmenI5").PerformClick());
+			Assert.Equal(0, Ui.Pending);
+		}
+
+		// Conditions above 15, a list with a number that is no channel (19) before a later condition,
+		// and an ＯＫ refused for its range: each condition comes back with its own channels.
+		[Fact]
+		public void AveragingConditionsComeBackAsSet()
+		{
+			var m = Open(Copy());
+			try
+			{
+				var v = OpenGraph(m, "40");
+				Func<Form, string, string> shown = (d, k) => { Ui.Field<TextBox>(d, "disamstexB1").Text = k; return Ui.Field<TextBox>(d, "disamstexB2").Text; };
+				Action<Form, string, string> set = (d, k, ch) =>
+				{
+					shown(d, k);
+					Ui.Field<TextBox>(d, "disamstexB2").Text = ch;
+					Ui.Field<TextBox>(d, "disamstexB4").Text = "20";
+					Ui.Field<TextBox>(d, "disamstexB5").Text = "30";
+				};
+				Amp(v, d => { set(d, "20", "11-12"); Ui.Click(d, "ＯＫ"); });
+				string[] got = null;
+				Amp(v, d =>
+				{
+					got = new[] { Ui.Field<TextBox>(d, "disamstexB1").Text, Ui.Field<TextBox>(d, "disamstexB2").Text };
+					set(d, "2", "13");
+					Ui.Click(d, "設");
+					set(d, "1", "11,19,12");
+					Ui.Click(d, "ＯＫ");
+				});
+				Assert.Equal(new[] { "20", "11-12" }, got);
+				Amp(v, d =>
+				{
+					got = new[] { Ui.Field<TextBox>(d, "disamstexB2").Text, shown(d, "2"), shown(d, "20") };
+					Ui.Click(d, "キャンセル");
+				});
+				Assert.Equal(new[] { "11-12", "13", "11-12" }, got);
+
+				// ＯＫ with a range that is no number: said, and nothing of condition 1 is lost.
+				string said = null;
+				Amp(v, d =>
+				{
+					shown(d, "1");
+					Ui.Field<TextBox>(d, "disamstexB4").Text = "abc";
+					Ui.Click(d, "ＯＫ");
+				}, b => { said = Ui.Text(b); b.Close(); });
+				Assert.StartsWith("設定した値が違います。", said);
+				Amp(v, d => { got = new[] { shown(d, "1"), shown(d, "2") }; Ui.Click(d, "キャンセル"); });
+				Assert.Equal(new[] { "11-12", "13" }, got);
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void ChannelNumbersStepAndGridEntriesParse()
 		{
