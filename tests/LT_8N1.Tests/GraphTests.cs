@@ -547,14 +547,20 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
-		// チャンネルごとの表示条件 of the graph: a works in the dialog once it shows and ends with ＯＫ or キャンセル;
-		// box answers a message box it shows.
-		static void Amp(ViewGraf v, Action<Form> a, Action<Form> box = null)
+		// The dialog that open shows: a works in it once it shows and ends with ＯＫ or キャンセル; boxes answer
+		// the message boxes it shows, in turn.
+		static void Work(Action open, Action<Form> a, params Action<Form>[] boxes)
 		{
 			Ui.Answer(d => Later(d, () => a(d)));
-			if (box != null) Ui.Answer(box);
-			Ui.Run(() => Item(v, "ngrconmenI5").PerformClick());
-			Assert.Equal(0, Ui.Pending);
+			foreach (Action<Form> b in boxes) Ui.Answer(b);
+			Ui.Run(open);
+			Assert.True(Ui.Pending == 0, "a message box the dialog should show did not come");
+		}
+
+		// チャンネルごとの表示条件 of the graph.
+		static void Amp(ViewGraf v, Action<Form> a, params Action<Form>[] boxes)
+		{
+			Work(() => Item(v, "ngrconmenI5").PerformClick(), a, boxes);
 		}
 
 		// Conditions above 15, a list with a number that is no channel (19) before a later condition,
@@ -603,6 +609,77 @@ namespace LT_8N1.Tests
 				Assert.StartsWith("設定した値が違います。", said);
 				Amp(v, d => { got = new[] { shown(d, "1"), shown(d, "2") }; Ui.Click(d, "キャンセル"); });
 				Assert.Equal(new[] { "11-12", "13" }, got);
+			}
+			finally { Ui.Close(m); }
+		}
+
+		// A group whose list holds a full-width character (、) comes back whole through グループ呼出 of each
+		// dialog that has it; with the group number box empty, the dialog says what is wrong, also for 記憶
+		// (memory and default) of 数値表示 and Default of テキスト変換 and of the self-calibration, whose
+		// defaults saved before stay. The unit is connected for the self-calibration.
+		[Fact]
+		public void GroupWithFullWidthTextIsRecalledInTheDialogs()
+		{
+			Environment.SetEnvironmentVariable("LT_UNIT", GraphFiles.Unit);
+			var m = Open(Copy());
+			try
+			{
+				Ui.Answer(d =>
+				{
+					Ui.Field<TextBox>(d, "groupstexB2").Text = "8";
+					Ui.Field<TextBox>(d, "groupstexB1").Text = "11-12、13";
+					Ui.Click(d, "登録");
+					d.Close();
+				});
+				Ui.Run(() => Ui.Menu(m, "GroupSetMenuI").PerformClick());
+				var got = new System.Collections.Generic.List<string>();
+				var said = new System.Collections.Generic.List<string>();
+				Action<Form> ok = b => { said.Add(Ui.Text(b)); b.Close(); };
+				Action<Form> yes = b => b.DialogResult = DialogResult.Yes;
+				Action<Form> no = b => b.DialogResult = DialogResult.No;
+				// In the dialog: group 8 recalled, the buttons first clicked; the number box emptied, グループ呼出
+				// and the buttons then clicked.
+				Func<string, string, string[], string[], Action<Form>> recall = (num, box, first, then) => d =>
+				{
+					try
+					{
+						Ui.Field<TextBox>(d, num).Text = "8";
+						Ui.Click(d, "グループ呼出");
+						got.Add(Ui.Field<TextBox>(d, box).Text);
+						foreach (string b in first) Ui.Field<Button>(d, b).PerformClick();
+						Ui.Field<TextBox>(d, num).Text = "";
+						Ui.Click(d, "グループ呼出");
+						foreach (string b in then) Ui.Field<Button>(d, b).PerformClick();
+					}
+					catch (Exception e) { got.Add(e.Message); }
+					Ui.Click(d, "キャンセル");
+				};
+				var v = OpenGraph(m, "40");
+				string[] none = new string[0];
+				Amp(v, recall("disamstexB6", "disamstexB2", none, none), ok);
+				Action numeric = () => Ui.Menu(m, "graNumerMenuI").PerformClick();
+				Action text = () => Item(m, "toolB1TextCBut").PerformClick();
+				Action calib = () => Ui.Menu(m, "ltctemproofMenuI").PerformClick();
+				// The defaults saved with group 8 are there (a green button); No takes them away again.
+				var shown = new System.Collections.Generic.List<object>();
+				Action<Action, string, string> kept = (open, num, def) => Work(open, d =>
+				{
+					shown.Add(Ui.Field<Button>(d, def).BackColor);
+					shown.Add(Ui.Field<TextBox>(d, num).Text);
+					Ui.Field<Button>(d, def).PerformClick();
+					Ui.Click(d, "キャンセル");
+				}, no);
+				Work(numeric, recall("disnumtexB1", "disnumtexB8", new[] { "disnumdefbut" }, new[] { "disnumbut2", "disnumdefbut" }), yes, ok, ok, yes, ok);
+				kept(numeric, "disnumtexB1", "disnumdefbut");
+				Work(text, recall("covtxttexB8", "covtxttexB7", new[] { "covtxtdefbut" }, new[] { "covtxtdefbut" }), yes, ok, yes, ok);
+				kept(text, "covtxttexB8", "covtxtdefbut");
+				// The self-calibration last: its キャンセル leaves the file's menus off.
+				Work(calib, recall("disproftextB6", "disproftextB4", new[] { "disprofdefbut" }, new[] { "disprofdefbut" }), yes, ok, yes, ok);
+				kept(calib, "disproftextB6", "disprofdefbut");
+				Assert.Equal(Enumerable.Repeat("11-12、13", 4), got);
+				string g = "グループ番号は１～９９にして下さい。", w = "指定した値が正しくありません。";
+				Assert.Equal(new[] { g, g, w, w, g, w, g, w }, said.Select(x => x.StartsWith(w) ? w : x));
+				Assert.Equal(new object[] { Color.LawnGreen, "8", Color.LawnGreen, "8", Color.LawnGreen, "8" }, shown);
 			}
 			finally { Ui.Close(m); }
 		}
