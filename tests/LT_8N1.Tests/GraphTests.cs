@@ -520,6 +520,47 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// 格子状の位置 with the circle outline: the cut corners are kept as empty entries of the list, and
+		// reopening the dialog puts each value back in its own cell.
+		[Fact]
+		public void GridLayoutWithCircleOutlineComesBackInItsCells()
+		{
+			var m = Open(Copy());
+			try
+			{
+				string[] typed = new string[16], back = new string[16];
+				Ui.Answer(d => Later(d, () =>
+				{
+					Ui.Click(d, "格子状の位置");
+					Ui.Click(d, "格子状の位置");
+					Ui.Click(d, "キャンセル");
+				}));
+				Ui.Answer(g => Later(g, () =>
+				{
+					Ui.Field<TextBox>(g, "montagtexB1").Text = "4";
+					Ui.Field<CheckBox>(g, "montagechek1").Checked = true;
+					TextBox[,] t = Ui.Field<TextBox[,]>(g, "textb");
+					for (int y = 1, n = 11; y <= 4; y++)
+						for (int x = 1; x <= 4; x++)
+							if (!t[x, y].ReadOnly) t[x, y].Text = typed[(y - 1) * 4 + x - 1] = (n++).ToString();
+					Ui.Click(g, "全データ");
+				}));
+				Ui.Answer(g => Later(g, () =>
+				{
+					TextBox[,] t = Ui.Field<TextBox[,]>(g, "textb");
+					for (int y = 1; y <= 4; y++)
+						for (int x = 1; x <= 4; x++)
+							back[(y - 1) * 4 + x - 1] = t[x, y].ReadOnly ? null : t[x, y].Text;
+					Ui.Click(g, "キャンセル");
+				}));
+				Ui.Run(() => Ui.Menu(m, "graTopogrMenuI").PerformClick());
+				Assert.Equal(0, Ui.Pending);
+				Assert.Null(typed[0]);											// a cut corner
+				Assert.Equal(typed, back);
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void FreePositionFileIsReadBack()
 		{
