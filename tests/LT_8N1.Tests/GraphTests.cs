@@ -561,6 +561,55 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// 自由な位置: 入力 while the X box holds no number adds nothing, so the file written on OK holds
+		// as many positions as numbers.
+		[Fact]
+		public void FreePositionInputWithABadNumberKeepsTheFileWhole()
+		{
+			string fp8 = Path.Combine(dir, "bad.fp8");
+			GraphFiles.Reg("FreePL8N", "SaveFilN", "");
+			GraphFiles.Reg("FreePL8N", "SavDiret", "");
+			var m = Open(Copy());
+			try
+			{
+				var said = new System.Collections.Generic.List<string>();
+				Ui.Answer(d => Later(d, () =>
+				{
+					Ui.Click(d, "自由な位置");
+					Ui.Click(d, "キャンセル");
+				}));
+				Ui.Answer(g => Later(g, () =>
+				{
+					Ui.Click(g, "入力");
+					Ui.Field<TextBox>(g, "dissphtextB3").Text = "abc";
+					Ui.Click(g, "入力");
+					Ui.Click(g, "ＯＫ");
+				}));
+				// The error messages, then the save dialog of OK.
+				Ui.Answer(s =>
+				{
+					if (s.GetType().Name == "MessageBoxForm") { said.Add(Ui.Text(s)); s.Close(); return false; }
+					Ui.FileName(s, fp8);
+					return true;
+				});
+				Ui.Run(() => Ui.Menu(m, "graTopogrMenuI").PerformClick());
+				Assert.Equal(0, Ui.Pending);
+				Assert.NotEmpty(said);
+				using (var r = new BinaryReader(File.OpenRead(fp8)))
+				{
+					int n = r.ReadInt32() & 0xfff;
+					Assert.Equal(1, n);
+					Assert.Equal(4 + 12 * n, r.BaseStream.Length);
+				}
+			}
+			finally
+			{
+				Ui.Close(m);
+				GraphFiles.Reg("FreePL8N", "SaveFilN", "");
+				GraphFiles.Reg("FreePL8N", "SavDiret", "");
+			}
+		}
+
 		[Fact]
 		public void FreePositionFileIsReadBack()
 		{
