@@ -313,6 +313,39 @@ namespace LT_8N1.Tests
 			finally { Stop(m); }
 		}
 
+		// An own R-T table whose resistance rises with the temperature is refused; the channel keeps its sensor.
+		[Fact]
+		public void ReversedOwnTableIsRefused()
+		{
+			var m = Start(true);
+			try
+			{
+				var said = new List<string>();
+				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				string before = Ui.Run(() => F<TextBox>(d, "setofctexB12").Text);
+				Dialog<SetTempRT>(t =>
+				{
+					Click(Ui.All(t).OfType<CheckBox>().First(x => x.Text.StartsWith("独自")));
+					F<ComboBox>(t, "setprtcomB3").SelectedIndex = 10;					// 20℃
+					F<ComboBox>(t, "setprtcomB4").SelectedIndex = 0;					// 4 points
+					string[] v = { "12000", "8000", "9000", "3600" };
+					for (int i = 0; i < 4; i++) F<TextBox>(t, "setprttexB1" + (i + 1)).Text = v[i];
+					t.BeginInvoke((Action)(() => Ui.Click(t, "ＯＫ")));
+				});
+				Box(said);
+				string after = Ui.Run(() =>
+				{
+					F<Button>(d, "setofcbut2").PerformClick();
+					string s = F<TextBox>(d, "setofctexB12").Text;
+					Ui.Click(d, "キャンセル");
+					return s;
+				});
+				Assert.Equal("温度に対する抵抗値が逆転しています。", said.FirstOrDefault());
+				Assert.Equal(before, after);
+			}
+			finally { Stop(m); }
+		}
+
 		[Fact]
 		public void WrongStartTimeIsRefusedAndNothingIsSent()
 		{
