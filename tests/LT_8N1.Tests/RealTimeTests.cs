@@ -284,6 +284,54 @@ namespace LT_8N1.Tests
 			}
 		}
 
+		// Stored conditions ask for the grid, whose own defaults are missing: the dialog opens, and
+		// cancelling it starts nothing.
+		[Fact]
+		public void SkipWithAMissingViewDefaultAndCancelStartsNothing()
+		{
+			Readings("u1.txt", 10.0);
+			var m = Start("u1.txt");
+			try
+			{
+				Ui.Run(() =>
+				{
+					Option(m, "ltcTextSaveMenuI", 2, false);
+					Option(m, "ltcRealCSkipMenuI", 4, true);
+					File.Delete(m.MaiGetFilDef(8));
+					File.Delete(m.MaiGetFilDef(2));
+				});
+				// No stored conditions yet: the dialog opens; 数値のグリッド表示 is stored (記憶), then cancelled.
+				Ui.Answer(f => Ui.FileName(f, Path.Combine(dir, "skip1.ln8")));
+				Expect<RealTimN>(d =>
+				{
+					Ui.Field<ComboBox>(d, "realticomB1").SelectedIndex = 0;
+					Ui.Field<CheckBox>(d, "realtichek4").Checked = true;
+					d.BeginInvoke((Action)(() => { Ui.Click(d, "記憶"); Ui.Click(d, "キャンセル"); }));
+				});
+				Ui.Answer(f => { said.Add(Ui.Text(f)); f.DialogResult = DialogResult.Yes; });
+				Ui.Run(() => Ui.Menu(m, "ltcRealTimeMenuI").PerformClick());
+				Assert.Equal("表示条件を記録しますか？", said.Single());
+				said.Clear();
+				Ui.Run(() => Assert.Empty(m.MdiChildren));
+
+				Ui.Answer(f => Ui.FileName(f, Path.Combine(dir, "skip2.ln8")));
+				Expect<RealTimN>(d => Ui.Click(d, "キャンセル"));
+				Ui.Run(() => Ui.Menu(m, "ltcRealTimeMenuI").PerformClick());
+				Assert.Empty(said);
+				Ui.Run(() =>
+				{
+					Assert.Empty(m.MdiChildren);
+					Assert.Equal(0, m.main_Getsffg(120));
+				});
+				Assert.False(Measuring(m, "LTUNIT1"));
+			}
+			finally
+			{
+				Ui.Run(() => File.Delete(m.MaiGetFilDef(8)));
+				End(m);
+			}
+		}
+
 		[Fact]
 		public void RealTimeConditionsOfTheOpenFileAreShown()
 		{
