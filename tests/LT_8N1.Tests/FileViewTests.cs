@@ -255,6 +255,38 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// A click on the unit line of a channel column starts no measuring: 12.5 and Return there write
+		// nothing, show no error and the view goes on.
+		[Fact]
+		public void NumericViewIgnoresAValueTypedOnItsUnitLine()
+		{
+			string d = NewDir(), ln8 = Copy(d, "u.ln8"), said = null;
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Ui.Answer(f => Ui.Click(f, "ＯＫ"));
+				Ui.Run(() => Ui.Menu(m, "graNumerMenuI").PerformClick());
+				var v = Ui.Run(() => m.MdiChildren.OfType<ViewText1>().Single());
+				Ui.Until(() => Priv<StringBuilder>(v, "vt1dis_stdb").Length > 0);
+				Ui.Answer(f => { said = Ui.Text(f); f.Close(); });
+				Ui.Run(() =>
+				{
+					float h = Priv<float>(v, "m_viewFHig");
+					float[] x = Priv<float[]>(v, "vt1dis_Mxp");
+					int c = Priv<int>(v, "m_viewMinC");
+					var at = new MouseEventArgs(MouseButtons.Left, 1, (int)((x[c - 1] + x[c]) / 2), (int)(h * 1.5), 0);
+					Call(v, "ViewText1_MouseDown", v, at);
+					Call(v, "ViewText1_MouseUp", v, at);
+					foreach (Keys k in new[] { Keys.D1, Keys.D2, Keys.OemPeriod, Keys.D5, Keys.Return })
+						Call(v, "ViewText1_KeyDown", v, new KeyEventArgs(k));
+				});
+				Assert.Null(said);
+				Assert.DoesNotContain("12.5", Ui.Run(() => Priv<StringBuilder>(v, "vt1dis_stdb").ToString()));
+			}
+			finally { Ui.Close(m); }
+		}
+
 		[Fact]
 		public void AutoReconstructBringsBackTheViewsSavedWithTheFile()
 		{
