@@ -281,6 +281,78 @@ namespace LT_8N1.Tests
 			finally { Stop(m); }
 		}
 
+		// OtherTherm opens on the channel's own thermistor, also the last one (ＴＨＲ－Ｃ), and OK keeps it.
+		[Fact]
+		public void OtherThermistorDialogOpensOnTheLastThermistor()
+		{
+			var m = Start(true);
+			try
+			{
+				Dialog<manufsave>(f =>
+				{
+					var tb = F<TextBox[]>(f, "textbm");
+					tb[0].Text = "123"; tb[1].Text = "256";
+					Ui.Click(f, "ＯＫ");
+				});
+				Box(new List<string>());
+				Ui.Run(() => Ui.Menu(m, "manufMenuSer").PerformClick());
+				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				Dialog<OtherTherm>(t =>
+				{
+					F<ComboBox>(t, "oththrcomB2").SelectedIndex = 5;					// ＴＨＲ－Ｃ
+					Ui.Click(t, "ＯＫ");
+				});
+				Ui.Run(() => F<Button>(d, "setofcbut1").PerformClick());
+				string shown = Ui.Run(() => F<TextBox>(d, "setofctexB11").Text);
+				int opened = -1;
+				Dialog<OtherTherm>(t =>
+				{
+					opened = F<ComboBox>(t, "oththrcomB2").SelectedIndex;
+					Ui.Click(t, "ＯＫ");
+				});
+				string kept = Ui.Run(() =>
+				{
+					F<Button>(d, "setofcbut1").PerformClick();
+					string t = F<TextBox>(d, "setofctexB11").Text;
+					Ui.Click(d, "キャンセル");
+					return t;
+				});
+				Assert.Equal(5, opened);
+				Assert.Contains("ＴＨＲ－Ｃ", shown);
+				Assert.Equal(shown, kept);
+			}
+			finally { Stop(m); }
+		}
+
+		// With 一括設定 checked, a sensor dialog cancelled on channel 2 leaves channel 1's sensor as it was.
+		[Fact]
+		public void CancelledSensorDialogChangesNoChannelUnderBulkSetting()
+		{
+			var m = Start(true);
+			try
+			{
+				var d = OpenLater<SetofCond>(m, "ltcMeaConSMenuI");
+				Dialog<SetTempRT>(t =>
+				{
+					F<ComboBox>(t, "setprtcomB1").SelectedIndex = 6;					// SEMITEC
+					F<ComboBox>(t, "setprtcomB2").SelectedIndex = 4;					// 103AP-2-A
+					Ui.Click(t, "ＯＫ");
+				});
+				Ui.Run(() => F<Button>(d, "setofcbut1").PerformClick());
+				Dialog<SetTempRT>(t => Ui.Click(t, "キャンセル"));
+				string kept = Ui.Run(() =>
+				{
+					Click(F<CheckBox>(d, "setofcchek7"));
+					F<Button>(d, "setofcbut2").PerformClick();
+					string t = F<TextBox>(d, "setofctexB11").Text;
+					Ui.Click(d, "キャンセル");
+					return t;
+				});
+				Assert.Equal("SEMI:103AP-2-A: -60～150℃", kept);
+			}
+			finally { Stop(m); }
+		}
+
 		// A B-constant sensor (0x6040) goes to the unit as a 0x44 frame and is read back (0x11) when its
 		// dialog opens again.
 		[Fact]
