@@ -8,7 +8,7 @@ namespace LT_8N1
 {
 	public partial class LT_8N1Parent : System.Windows.Forms.Form
 	{
-		// 計測データの読み込み (issue 3)
+		// 計測データの読み込み
 		/// <summary>
 		/// ラック irac のユニットを開く。ラック 0 を開く時にユニットを探し直す。
 		/// </summary>

@@ -7,7 +7,7 @@ namespace LT_8N1
 {
 	public partial class LT_8N1Parent : System.Windows.Forms.Form
 	{
-		// ファイル, 数値表示, グリッド表示, テキストボックス, テキスト変換 (issue 5)
+		// ファイル, 数値表示, グリッド表示, テキストボックス, テキスト変換
 
 		//*************************** ファイル
 		private void filOpenMenuI_Click(object sender, System.EventArgs e)

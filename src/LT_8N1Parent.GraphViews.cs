@@ -7,7 +7,7 @@ namespace LT_8N1
 {
 	public partial class LT_8N1Parent : System.Windows.Forms.Form
 	{
-		// グラフ, 等高線, マーク, 平均温度, グループ, 計測した条件 (issue 6)
+		// グラフ, 等高線, マーク, 平均温度, グループ, 計測した条件
 
 		//*************************** グラフ表示
 		private void graGraphMenuI_Click(object sender, System.EventArgs e)

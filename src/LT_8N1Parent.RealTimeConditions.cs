@@ -8,7 +8,7 @@ namespace LT_8N1
 {
 	public partial class LT_8N1Parent : System.Windows.Forms.Form
 	{
-		// リアルタイムモニター (issue 7)
+		// リアルタイムモニター
 
 		/// <summary>
 		/// リアルタイムの条件表示のメニュー項目の選択

@@ -7,7 +7,7 @@ namespace LT_8N1
 {
 	public partial class LT_8N1Parent : System.Windows.Forms.Form
 	{
-		// 計測条件設定 (issue 4)
+		// 計測条件設定
 		/// <summary>
 		/// 登録済みセンサーのＲ－Ｔテーブル。imak はメーカー (setcomb2MItm の icob)。
 		/// isel 0: ityp (製品番号) → テーブル番号、テーブルが無ければ -1

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LT_8N1.Tests
 {
-	// Issue 6: the graph and contour views, marks and jumps, the open file's other dialogs.
+	// The graph and contour views, marks and jumps, the open file's other dialogs.
 	// Input: a file set the program records from the emulated unit (16 channels, 36 samples).
 	// A recorded file set made by the program: 計測データの読み込み from the emulated unit, once.
 	public class GraphFiles : IDisposable
@@ -41,7 +41,7 @@ namespace LT_8N1.Tests
 		}
 	}
 
-	// Issue 6: the graph and contour views, marks and jumps, the open file's other dialogs.
+	// The graph and contour views, marks and jumps, the open file's other dialogs.
 	// Input: the recorded set (two boards, 16 channels, 36 samples), a fresh copy for each test.
 	public class GraphTests : IClassFixture<GraphFiles>, IDisposable
 	{
