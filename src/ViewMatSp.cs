@@ -723,17 +723,8 @@ namespace LT_8N1
 				RegistryCon.SetRegData("DisIML8N", "FontSize", this.vewims_int[1]);
 				RegistryCon.SetRegData("DisIML8N", "FontName", this.vewims_stri[3]);
 				if (this.mainWind.MaidispReadDef(5) == 0) {
-					this.vewims_int[0] = this.mainWind.main_GetDefint(0);
-					int i ;
-					for( i=0 ; i<3 ; i++ ){
-						this.vewims_stri[i] = this.mainWind.main_Getdefstr(i);
-					}
-					for( i=0 ; i<2 ; i++ ){
-						this.mainWind.main_SetDefint(i, this.vewims_int[i]);
-					}
-					for( i=0 ; i<4 ; i++ ){
-						this.mainWind.main_Setdefstr(i, this.vewims_stri[i]);
-					}
+					this.mainWind.main_SetDefint(1, this.vewims_int[1]);
+					this.mainWind.main_Setdefstr(3, this.vewims_stri[3]);
 					this.mainWind.MaidispWritDef(5);
 				}
 				int j ;

@@ -519,6 +519,43 @@ namespace LT_8N1.Tests
 			finally { Ui.Close(m); }
 		}
 
+		// フォントの設定 with defaults saved (other points, channels and rows): the window keeps its own.
+		[Fact]
+		public void TextBoxFontChangeKeepsItsOwnConditions()
+		{
+			string d = NewDir(), ln8 = Copy(d, "f.ln8");
+			var m = Ui.Start();
+			try
+			{
+				Open(m, ln8);
+				Action<Form, string, string, string, bool> set = (f, a, b, ch, rows) =>
+				{
+					Priv<TextBox>(f, "disimstexB1").Text = a;
+					Priv<TextBox>(f, "disimstexB2").Text = b;
+					Priv<TextBox>(f, "disimstexB3").Text = ch;
+					foreach (string k in new[] { "disimschek1", "disimschek2", "disimschek3" }) Priv<CheckBox>(f, k).Checked = rows;
+				};
+				Ui.Answer(f => f.BeginInvoke((Action)(() =>
+				{
+					set(f, "3", "5", "13", false);
+					Priv<Button>(f, "disimsdefbut").PerformClick();
+					set(f, "2", "6", "11-12", true);
+					Ui.Click(f, "ＯＫ");
+				})));
+				Ui.Answer(b => b.DialogResult = DialogResult.Yes);
+				Ui.Run(() => Ui.Menu(m, "graTextBoxMenuI").PerformClick());
+				var v = Ui.Run(() => Application.OpenForms.OfType<ViewMatSp>().Last());
+				TextBox tb = Ui.Run(() => Priv<TextBox>(v, "textboxtexB1"));
+				Ui.Until(() => tb.Text.Contains("Minimum"));
+				string was = Ui.Run(() => tb.Text);
+				Ui.Answer(f => Ui.Click(f, "OK"));
+				Ui.Run(() => Priv<ToolStripMenuItem>(v, "disimsmenI03").PerformClick());
+				Assert.Equal(was, Ui.Run(() => tb.Text));
+				Ui.Run(() => v.Close());
+			}
+			finally { File.Delete(m.MaiGetFilDef(5)); Ui.Close(m); }
+		}
+
 		[Fact]
 		public void TextConversionWritesTheFileValuesToCsv()
 		{
