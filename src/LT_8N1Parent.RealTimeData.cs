@@ -39,12 +39,17 @@ namespace LT_8N1
 
          // 受信待ち
                koty = 0;
-               // This loop has no timeout. It spins until a whole reply of Real_Byte bytes is
-               // waiting, so a silent unit blocks the UI thread.
+               // It waits until a whole reply of Real_Byte bytes is waiting, for at most one
+               // sampling interval and the 2 second reply window; a silent unit ends with -5.
+               DateTime tlim = DateTime.Now.AddMilliseconds(DocGetSamplR(Docum_int[2]) + 2000);
                while ( koty == 0 )  {
                   BytesR = 0;
                   ftStatus = myFtdiDevice.GetRxBytesAvailable(ref BytesR);
                   if ( BytesR >= Real_Byte )  break;
+                  if ( DateTime.Now > tlim ) {
+                     errcod = -5;
+                     goto Final_;
+                  }
                }
 
          // 実時間データの受信
